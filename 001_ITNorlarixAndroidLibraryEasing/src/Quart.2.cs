@@ -1,0 +1,8 @@
+using Android.Runtime;
+
+namespace IT.Norlarix.Android.Library.Easing
+{
+	public partial class Quart
+	{
+	}
+}

@@ -1,0 +1,376 @@
+using System;
+using System.Collections.Generic;
+using System.Net.Http.Headers;
+using Android.App;
+using Android.Content;
+using Android.Graphics;
+using Android.OS;
+using Android.Support.V4.View;
+using Android.Support.V7.Widget;
+using Android.Widget;
+using Com.Github.Sundeepk.Compactcalendarview;
+using Com.Github.Sundeepk.Compactcalendarview.Domain;
+using MikePhil.Charting.Animation;
+using MikePhil.Charting.Charts;
+using MikePhil.Charting.Components;
+using MikePhil.Charting.Data;
+using MikePhil.Charting.Formatter;
+using SybeZa.Android.AdpterComponant;
+using SybeZa.Android.Model;
+using SybeZa.Android.Model.AppComman;
+using SybeZa.Android.Service;
+
+
+namespace SybeZa.Android.ParentActivity
+{
+
+    /// <summary>
+    /// Shows one month of the student's attendance on a calendar, marking each day as present,
+    /// absent or not recorded, with a pie chart of the three counts.
+    /// </summary>
+    [Activity(Label = "AttendanceActivity")]
+    public class AttendanceActivity : Activity, CompactCalendarView.ICompactCalendarViewListener
+    {
+
+       
+        private MikePhil.Charting.Charts.PieChart pieChart;
+        /// <summary>
+        /// The three counts are static, so every instance shares them; RenderCalender or the
+        /// empty-month branch of GetAttendance resets them before each fill.
+        /// </summary>
+        public static int presentCount;
+        public static int absentcount;
+        public static int totalNa;
+        #region Service connection
+        ServiceHelper serObj = new ServiceHelper();
+        #endregion
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            try
+            {
+
+                base.OnCreate(savedInstanceState);
+                this.SetContentView(Resource.Layout.Activity_StudentAttendance);
+                this.FindViewById<ImageView>(Resource.Id.imgProfilePic).SetImageBitmap(AndroidStorage.profilePicture);
+                this.FindViewById<TextView>(Resource.Id.txtUserName).Text = AppSession.NameDisplayLabel;
+                this.FindViewById<TextView>(Resource.Id.txtClassandSection).Text = AppSession.DisplayLabel;
+                this.FindViewById<TextView>(Resource.Id.txtClassandSection).Visibility = global::Android.Views.ViewStates.Visible;
+                // The current month number is taken from the three-letter month name, which is
+                // what the web service expects as MonthId.
+                var currDate = GetDate();
+                var monthId = "";
+                // The "MMM" pattern uses the device's default locale, so these English comparisons
+                // only match where that locale gives English month names; otherwise monthId stays
+                // empty.
+                var monthNumber = new Java.Text.SimpleDateFormat("MMM").Format(currDate.Time);
+                if (monthNumber == "Jan")
+                {
+                    monthId = "1";
+                }
+                if (monthNumber == "Feb")
+                {
+                    monthId = "2";
+                }
+                if (monthNumber == "Mar")
+                {
+                    monthId = "3";
+                }
+                if (monthNumber == "Apr")
+                {
+                    monthId = "4";
+                }
+                if (monthNumber == "May")
+                {
+                    monthId = "5";
+                }
+                if (monthNumber == "Jun")
+                {
+                    monthId = "6";
+                }
+                if (monthNumber == "Jul")
+                {
+                    monthId = "7";
+                }
+                if (monthNumber == "Aug")
+                {
+                    monthId = "8";
+                }
+                if (monthNumber == "Sep")
+                {
+                    monthId = "9";
+                }
+                if (monthNumber == "Oct")
+                {
+                    monthId = "10";
+                }
+                if (monthNumber == "Nov")
+                {
+                    monthId = "11";
+                }
+                if (monthNumber == "Dec")
+                {
+                    monthId = "12";
+                }
+                // This is started before pieChart is assigned below, so the chart must already be
+                // set up by the time the await inside GetAttendance finishes.
+                GetAttendance(monthId, currDate);
+
+                
+
+                var back = this.FindViewById<ImageView>(Resource.Id.imgback);
+                back.Click += Back_event_Click;
+
+                pieChart = FindViewById<PieChart>(Resource.Id.pieChart1);
+                pieChart.RotationEnabled = true;
+                // A hole radius of zero and a transparent circle alpha of zero draw a solid pie
+                // with no ring in the middle.
+                pieChart.HoleRadius = 0f;
+                pieChart.SetTransparentCircleAlpha(0);
+
+                pieChart.SetCenterTextSize(20);
+                pieChart.SetDrawEntryLabels(true);
+                pieChart.SetUsePercentValues(false);
+                pieChart.AnimateX(1000, Easing.EasingOption.EaseInOutCubic);
+
+
+                pieChart.Description.Text = "";
+
+                pieChart.SetTouchEnabled(true);
+
+            }
+            catch (Exception ex)
+            {
+                var st = ex;
+            }
+        }
+        private Java.Util.Date GetDate()
+        {
+            Java.Util.Calendar calendar = Java.Util.Calendar.Instance;
+
+            return calendar.Time;
+
+        }
+
+        private void Back_event_Click(object sender, EventArgs e)
+        {
+            Intent intent = new Intent(this, typeof(ParenthomeActiity));
+            StartActivity(intent);
+
+
+        }
+
+        /// <summary>
+        /// Listener method kept empty because the interface requires it.
+        /// </summary>
+        public void OnDayClick(Java.Util.Date p0)
+        {
+        }
+
+        /// <summary>
+        /// Runs when the calendar is swiped to another month; p0 is a date in the new month, and
+        /// attendance for it is fetched again.
+        /// </summary>
+        public void OnMonthScroll(Java.Util.Date p0)
+        {
+            var oldValue = new Java.Text.SimpleDateFormat("MMM").Format(p0.Time);
+            var year = new Java.Text.SimpleDateFormat("yyyy").Format(p0.Time);
+            this.FindViewById<TextView>(Resource.Id.textMonthandYear).Text = oldValue + " - " + year;
+            var monthId = "";
+            if (oldValue == "Jan")
+            {
+                monthId = "1";
+            }
+            if (oldValue == "Feb")
+            {
+                monthId = "2";
+            }
+            if (oldValue == "Mar")
+            {
+                monthId = "3";
+            }
+            if (oldValue == "Apr")
+            {
+                monthId = "4";
+            }
+            if (oldValue == "May")
+            {
+                monthId = "5";
+            }
+            if (oldValue == "Jun")
+            {
+                monthId = "6";
+            }
+            if (oldValue == "Jul")
+            {
+                monthId = "7";
+            }
+            if (oldValue == "Aug")
+            {
+                monthId = "8";
+            }
+            if (oldValue == "Sep")
+            {
+                monthId = "9";
+            }
+            if (oldValue == "Oct")
+            {
+                monthId = "10";
+            }
+            if (oldValue == "Nov")
+            {
+                monthId = "11";
+            }
+            if (oldValue == "Dec")
+            {
+                monthId = "12";
+            }
+            this.GetAttendance(monthId, p0);
+        }
+
+
+        /// <summary>
+        /// async void, so an exception would not reach a caller; everything is wrapped in the catch
+        /// and shown as a toast.
+        /// </summary>
+        public async void GetAttendance(string MonthId, Java.Util.Date currDate)
+        {
+            try
+            {
+                var attendance = await serObj.GetStudentAttendance(AppSession.ApiUrl, AppSession.StudentId.ToString(), MonthId, AppSession.AcademicYearId.ToString());
+                var obj2 = attendance;
+                // A null Attendence means no data for that month; the counts are zeroed so the
+                // chart shows nothing rather than last month's figures.
+                if (obj2.Attendence != null)
+                {
+                    RenderCalender(obj2.Attendence, MonthId, currDate);
+                    addChartDataSet();
+                }
+                else
+                {
+                    presentCount = 0;
+                    absentcount = 0;
+                    totalNa = 0;
+                    addChartDataSet();
+                    var oldValue = new Java.Text.SimpleDateFormat("MMM").Format(currDate.Time);
+                    var year = new Java.Text.SimpleDateFormat("yyyy").Format(currDate.Time);
+                    this.FindViewById<TextView>(Resource.Id.textMonthandYear).Text = oldValue + " - " + year;
+                }
+
+            }
+            catch (Exception ex)
+            {
+                ToastNotification.TostMessage("Error " + ex.Message);
+            }
+        }
+
+
+        /// <summary>
+        /// Reads every public property of Attendence by reflection; each name is expected to hold
+        /// an underscore followed by a day number, and a name without one fails the Split index.
+        /// </summary>
+        private void RenderCalender(Attendence attendence, string MonthId, Java.Util.Date currDate)
+        {
+            var year = new Java.Text.SimpleDateFormat("yyyy").Format(currDate.Time);
+            var compactCalender = this.FindViewById<CompactCalendarView>(Resource.Id.compactcalendar_view);
+            // Used to skip properties for days the month lacks, so for February 2023 (28 days)
+            // properties for days 29, 30 and 31 add no events.
+            var days = DateTime.DaysInMonth(Convert.ToInt32(year), Convert.ToInt32(MonthId));
+            var firstDate = Convert.ToInt32(year).ToString() + "-" + MonthId + "-" + 1.ToString();
+            DateTime FirstDateOfMonth = DateTime.Parse(firstDate);
+            presentCount = 0;
+            absentcount = 0;
+            totalNa = 0;
+            foreach (var pi in attendence.GetType().GetProperties())
+            {
+                var dayname = pi.Name.Split("_")[1];
+                if (Convert.ToInt32(dayname) <= days)
+                {
+                    var date = Convert.ToInt32(year).ToString() + "-" + MonthId + "-" + dayname;
+                    // The date string is "year-month-day" without zero padding, so 2023, "3" and
+                    // "7" give "2023-3-7".
+                    DateTime mDate = DateTime.Parse(date);
+                    var propValue = pi.GetValue(attendence);
+                    // Event times are milliseconds since 1970, taken from midnight of the day as
+                    // an unspecified DateTime, with no time zone conversion.
+                    var timestamp = (long)(mDate - new DateTime(1970, 1, 1)).TotalMilliseconds;
+                    // A value of 1 counts as present and 0 as absent; anything else, including
+                    // null, counts as not recorded.
+                    if (Convert.ToInt32(propValue) == 1)
+                    {
+                        presentCount = presentCount + 1;
+                        Event ev1 = new Event(Color.DarkGreen, timestamp);
+                        compactCalender.AddEvent(ev1);
+                    }
+                    else if (Convert.ToInt32(propValue) == 0)
+
+                    {
+                        absentcount = absentcount + 1;
+                        Event ev1 = new Event(Color.Red, timestamp);
+                        compactCalender.AddEvent(ev1);
+                    }
+
+                    else
+                    {
+                        totalNa = totalNa + 1;
+                        Event ev1 = new Event(Color.LightGray, timestamp);
+                        compactCalender.AddEvent(ev1);
+
+                    }
+                    compactCalender.SetEventIndicatorStyle(1);
+                }
+
+
+            }
+            var oldValue = new Java.Text.SimpleDateFormat("MMM").Format(currDate.Time);
+            var years = new Java.Text.SimpleDateFormat("yyyy").Format(currDate.Time);
+            this.FindViewById<TextView>(Resource.Id.textMonthandYear).Text = oldValue + " - " + years;
+            // Moves the calendar to the month that was loaded; the listener is set here, so month
+            // scrolling only fires after a first successful load with data.
+            compactCalender.SetCurrentDate(currDate);
+            compactCalender.SetListener(this);
+
+        }
+        private void addChartDataSet()
+        {
+
+            // The order P, A, NA here must stay in step with the labels and colours below.
+            int[] NumberOfCalls = new int[] { presentCount, absentcount, totalNa };
+            string[] MothOfCalls = new string[] { "P", "A", "NA" };
+            List<PieEntry> entries = new List<PieEntry>();
+            List<string> xAxisValues = new List<string>();
+            for (var i = 0; i < NumberOfCalls.Length; i++)
+            {
+                // Zero counts are left out so no empty slice is drawn, but the colours are then
+                // applied by position: with no present days, the absent slice is drawn green.
+                if (NumberOfCalls[i] != 0)
+                {
+                    entries.Add(new PieEntry(NumberOfCalls[i], MothOfCalls[i]));
+                }
+            }
+            for (var i = 0; i < MothOfCalls.Length; i++)
+            {
+                xAxisValues.Add(MothOfCalls[i]);
+            }
+            PieDataSet dataset = new PieDataSet(entries, "Attendance Chart");
+            var customColors = new int[] { Color.DarkGreen, Color.Red, Color.LightGray };
+            dataset.SliceSpace = 0;
+            dataset.ValueTextSize = 10;
+            dataset.SetColors(customColors);
+
+            Legend legend = pieChart.Legend;
+            legend.Form = Legend.LegendForm.Circle;
+
+            var data = new PieData(dataset);
+            // Zero decimal places, so a count of 12 shows as "12", not "12.0".
+            data.SetValueFormatter(new DefaultValueFormatter(0));
+            data.SetValueTextColor(Color.White);
+
+
+            pieChart.Data = data;
+            pieChart.Invalidate();
+        }
+
+    }
+
+}
