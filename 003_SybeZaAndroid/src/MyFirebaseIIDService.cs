@@ -1,6 +1,8 @@
+using System;
 using Android.App;
 using Android.Util;
 using Firebase.Iid;
+using SybeZa.Android.Model.AppComman;
 using SybeZa.Android.Service;
 
 namespace SybeZa.Android
@@ -21,8 +23,20 @@ namespace SybeZa.Android
       
         }
 
-        void SendRegistrationToServer(string token)
+        async void SendRegistrationToServer(string token)
         {
+            if (AppSession.UserId == 0)
+            {
+                return;
+            }
+            try
+            {
+                await new ServiceHelper().UpdateGCMID(AppSession.ApiUrl, AppSession.UserId.ToString(), AppSession.RoleName, token);
+            }
+            catch (Exception ex)
+            {
+                Log.Debug(TAG, "Token not sent: " + ex.Message);
+            }
         }
     }
 }

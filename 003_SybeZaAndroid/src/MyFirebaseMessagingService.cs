@@ -12,6 +12,7 @@ using Firebase.Messaging;
 using Java.Lang;
 using SybeZa.Android.Model;
 using SybeZa.Android.Model.AppComman;
+using SQLiteTable = SybeZa.Android.Model.SQLiteTable;
 using static Android.Support.V4.App.NotificationCompat;
 
 namespace SybeZa.Android

@@ -302,7 +302,7 @@ namespace SybeZa.Android.ParentActivity
                         Event ev1 = new Event(Color.DarkGreen, timestamp);
                         compactCalender.AddEvent(ev1);
                     }
-                    else if (Convert.ToInt32(propValue) == 0)
+                    else if (propValue != null && Convert.ToInt32(propValue) == 0)
 
                     {
                         absentcount = absentcount + 1;

@@ -21,11 +21,9 @@ using Android.Graphics.Drawables;
 using XamarinBindings.MaterialProgressBar;
 using System.Net;
 using Android.Net;
-using SybeZa.Android.Model.RequestModel;
 using SybeZa.Android.Model.LeaveModel;
 using SybeZa.Android.Service;
 using Android.Content.PM;
-using SybeZa.Android.Model.AwsFileModel;
 using Android.Util;
 
 namespace SybeZa.Android.TeacherActivity
@@ -272,7 +270,7 @@ namespace SybeZa.Android.TeacherActivity
         }
         
 
-        private void Back_event_Click(object sender, EventArgs e)
+        protected virtual void Back_event_Click(object sender, EventArgs e)
         {
             // Going back starts a new instance of the leave list activity instead of finishing
             // this one.

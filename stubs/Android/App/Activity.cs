@@ -1,0 +1,116 @@
+// Stand-in for Android.App.Activity (Mono.Android): a screen with its content view tree; lifecycle calls,
+// starts, results and finishing go through the ActivityThread.
+using System;
+using Android.Content;
+using Android.Content.PM;
+using Android.OS;
+using Android.Views;
+
+namespace Android.App
+{
+    public class Activity : ContextWrapper
+    {
+        internal Activity ResultTo;
+        internal int RequestCode = -1;
+        Result resultCode = Result.Canceled;
+        Intent resultData;
+
+        public Intent Intent { get; set; }
+
+        // The root of the view tree set by SetContentView.
+        public View ContentView { get; private set; }
+
+        public LayoutInflater LayoutInflater => LayoutInflater.From(this);
+
+        public bool IsFinishing { get; internal set; }
+
+        public Application Application => (Application)Application.Context;
+
+        protected virtual void OnCreate(Bundle savedInstanceState)
+        {
+        }
+
+        protected virtual void OnResume()
+        {
+        }
+
+        protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+        }
+
+        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults)
+        {
+        }
+
+        public virtual void OnBackPressed()
+        {
+            Finish();
+        }
+
+        internal void PerformCreate(Bundle savedInstanceState) => OnCreate(savedInstanceState);
+
+        internal void PerformResume() => OnResume();
+
+        internal void PerformActivityResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
+
+        internal void PerformFinished()
+        {
+            ResultTo?.PerformActivityResult(RequestCode, resultCode, resultData);
+        }
+
+        public virtual void SetContentView(int layoutResID)
+        {
+            SetContentView(LayoutInflater.From(this).Inflate(layoutResID, null));
+        }
+
+        public virtual void SetContentView(View view)
+        {
+            ContentView = view;
+        }
+
+        public T FindViewById<T>(int id) where T : View
+        {
+            return ContentView?.FindViewById<T>(id);
+        }
+
+        public View FindViewById(int id)
+        {
+            return ContentView?.FindViewById(id);
+        }
+
+        public void StartActivityForResult(Intent intent, int requestCode)
+        {
+            ActivityThread.StartActivity(this, intent, requestCode);
+        }
+
+        public void StartActivityForResult(Type activityType, int requestCode)
+        {
+            StartActivityForResult(new Intent(this, activityType), requestCode);
+        }
+
+        public void SetResult(Result resultCode)
+        {
+            SetResult(resultCode, null);
+        }
+
+        public void SetResult(Result resultCode, Intent data)
+        {
+            this.resultCode = resultCode;
+            resultData = data;
+        }
+
+        public virtual void Finish()
+        {
+            ActivityThread.Finish(this);
+        }
+
+        public void RunOnUiThread(Action action)
+        {
+            var looper = Looper.MainLooper;
+            if (looper == null || looper.IsCurrentThread)
+                action();
+            else
+                looper.Post(action);
+        }
+    }
+}

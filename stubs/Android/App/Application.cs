@@ -1,0 +1,14 @@
+// Stand-in for Android.App.Application (Mono.Android): the application's context.
+using Android.Content;
+
+namespace Android.App
+{
+    public class Application : ContextWrapper
+    {
+        static Application context;
+
+        public static Context Context => context ??= new Application();
+
+        public override Context ApplicationContext => this;
+    }
+}

@@ -1,0 +1,19 @@
+// Stand-in for Android.Database.ICursor (Mono.Android): read access to the rows a query returned.
+using Android.Runtime;
+
+namespace Android.Database
+{
+    public interface ICursor : IJavaObject
+    {
+        int Count { get; }
+        bool MoveToFirst();
+        bool MoveToNext();
+        int GetColumnIndex(string columnName);
+        int GetColumnIndexOrThrow(string columnName);
+        string[] GetColumnNames();
+        string GetString(int columnIndex);
+        long GetLong(int columnIndex);
+        int GetInt(int columnIndex);
+        void Close();
+    }
+}

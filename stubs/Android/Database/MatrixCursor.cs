@@ -1,0 +1,84 @@
+// Stand-in for Android.Database.MatrixCursor (Mono.Android): a cursor over rows held in memory.
+using System;
+using System.Collections.Generic;
+
+namespace Android.Database
+{
+    public class MatrixCursor : Java.Lang.Object, ICursor
+    {
+        readonly string[] columns;
+        readonly List<object[]> rows = new List<object[]>();
+        int position = -1;
+
+        public MatrixCursor(string[] columnNames)
+        {
+            columns = columnNames;
+        }
+
+        public void AddRow(object[] columnValues)
+        {
+            rows.Add(columnValues);
+        }
+
+        public int Count => rows.Count;
+
+        public bool IsClosed { get; private set; }
+
+        public bool MoveToFirst()
+        {
+            position = 0;
+            return rows.Count > 0;
+        }
+
+        public bool MoveToNext()
+        {
+            position = Math.Min(position + 1, rows.Count);
+            return position < rows.Count;
+        }
+
+        public int GetColumnIndex(string columnName)
+        {
+            return Array.IndexOf(columns, columnName);
+        }
+
+        public int GetColumnIndexOrThrow(string columnName)
+        {
+            var index = GetColumnIndex(columnName);
+            if (index < 0)
+                throw new ArgumentException("column '" + columnName + "' does not exist");
+            return index;
+        }
+
+        public string[] GetColumnNames()
+        {
+            return columns;
+        }
+
+        object Get(int columnIndex)
+        {
+            if (IsClosed || position < 0 || position >= rows.Count)
+                throw new IndexOutOfRangeException("Index " + position + " requested, with a size of " + rows.Count);
+            return rows[position][columnIndex];
+        }
+
+        public string GetString(int columnIndex)
+        {
+            return Get(columnIndex)?.ToString();
+        }
+
+        public long GetLong(int columnIndex)
+        {
+            return Convert.ToInt64(Get(columnIndex) ?? 0L);
+        }
+
+        public int GetInt(int columnIndex)
+        {
+            return Convert.ToInt32(Get(columnIndex) ?? 0);
+        }
+
+        public void Close()
+        {
+            IsClosed = true;
+        }
+    }
+}

@@ -1,0 +1,57 @@
+// Stand-in for Java.Text.SimpleDateFormat (Mono.Android): formats milliseconds since 1970 in the local time zone with English names.
+using System.Globalization;
+using System.Text;
+
+namespace Java.Text
+{
+    public class SimpleDateFormat : Java.Lang.Object
+    {
+        readonly string pattern;
+
+        public SimpleDateFormat(string pattern)
+        {
+            this.pattern = pattern;
+        }
+
+        public string Format(long millis)
+        {
+            var time = System.DateTimeOffset.FromUnixTimeMilliseconds(millis).ToLocalTime().DateTime;
+            return time.ToString(ToDotNet(pattern), CultureInfo.InvariantCulture);
+        }
+
+        static string ToDotNet(string javaPattern)
+        {
+            var result = new StringBuilder();
+            for (var i = 0; i < javaPattern.Length; i++)
+            {
+                var c = javaPattern[i];
+                if (c == '\'')
+                {
+                    var end = javaPattern.IndexOf('\'', i + 1);
+                    end = end < 0 ? javaPattern.Length : end;
+                    result.Append(end == i + 1 ? "\\'" : "'" + javaPattern.Substring(i + 1, end - i - 1) + "'");
+                    i = end;
+                    continue;
+                }
+                if ("yMdHhmsEa".IndexOf(c) < 0)
+                {
+                    result.Append('\\').Append(c);
+                    continue;
+                }
+                var run = 1;
+                while (i + run < javaPattern.Length && javaPattern[i + run] == c)
+                    run++;
+                i += run - 1;
+                if (c == 'E')
+                    result.Append(run >= 4 ? "dddd" : "ddd");
+                else if (c == 'a')
+                    result.Append("tt");
+                else if (c == 'y')
+                    result.Append(run == 2 ? "yy" : "yyyy");
+                else
+                    result.Append(c, run);
+            }
+            return result.Length == 1 ? "%" + result : result.ToString();
+        }
+    }
+}

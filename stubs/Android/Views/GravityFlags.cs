@@ -1,0 +1,13 @@
+// Stand-in for Android.Views.GravityFlags (Mono.Android): where a view sits in its cell.
+using System;
+
+namespace Android.Views
+{
+    [Flags]
+    public enum GravityFlags
+    {
+        NoGravity = 0,
+        Left = 3,
+        Right = 5,
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for Android.Widget.FrameLayout (Mono.Android): a view group stacking its children.
+using Android.Content;
+using Android.Views;
+
+namespace Android.Widget
+{
+    public class FrameLayout : ViewGroup
+    {
+        public FrameLayout(Context context) : base(context)
+        {
+        }
+    }
+}
