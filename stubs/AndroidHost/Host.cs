@@ -179,7 +179,7 @@ namespace AndroidHost
             for (int i = 0; i < group.ChildCount; i++)
             {
                 var child = group.GetChildAt(i);
-                if (view is ViewPager pager && (child.LayoutParameters as ViewPager.LayoutParams)?.Position != pager.CurrentItem)
+                if (view is ViewPager pager && child.LayoutParameters is ViewPager.LayoutParams page && page.Position != pager.CurrentItem)
                     continue;
                 yield return child;
             }
@@ -222,7 +222,7 @@ namespace AndroidHost
         {
             for (var v = view; v != null; v = v.Parent as View)
             {
-                if (v is AbsListView list)
+                if (v is AbsListView list && v != view)
                 {
                     var position = list.GetPositionForView(view);
                     list.PerformItemClick(list.GetChildAt(position), position, list.Adapter.GetItemId(position));
@@ -333,8 +333,7 @@ namespace AndroidHost
             var dialog = Dialog.Showing.LastOrDefault();
             if (dialog != null && dialog.Context == Current)
             {
-                if (dialog.Cancelable)
-                    dialog.Cancel();
+                dialog.Dismiss();
                 return;
             }
             if (ActivityThread.PendingRequest != null)

@@ -7,8 +7,8 @@ namespace AndroidHost
     {
         public static void Main(string[] args)
         {
-            var api = Array.IndexOf(args, "--api") is int i && i >= 0 && i + 1 < args.Length ? args[i + 1] : null;
-            var host = new Host(api);
+            var i = Array.IndexOf(args, "--api");
+            var host = new Host(i >= 0 && i + 1 < args.Length ? args[i + 1] : null);
             Console.WriteLine(Execute(host, null));
             string line;
             while ((line = Console.ReadLine()) != null && line.Trim() != "quit")

@@ -40,7 +40,7 @@ namespace SybeZa.Android.TeacherActivity
             if (messageET.Text.Trim() != "")
             {
                 string encoded = System.Web.HttpUtility.UrlEncode(messageET.Text);
-                if ((bool)await serObj.PostChat(AppSession.ApiUrl, AndroidStorage.StudentId, AppSession.TenantId.ToString(), encoded, "", AppSession.UserId.ToString(), "Teacher"))
+                if (await serObj.PostChat(AppSession.ApiUrl, AndroidStorage.StudentId, AppSession.TenantId.ToString(), encoded, "", AppSession.UserId.ToString(), "Teacher"))
                 {
                     LoadChat();
                     messageET.Text = "";

@@ -69,7 +69,7 @@ namespace SybeZa.Android.TeacherActivity
                 ClassSectionId.Add(dataitem.ClassSectionId.ToString());
             }
 
-            var adapterSpinner = new Android.Widget.ArrayAdapter<String>(this, Resource.Layout.spinner_item, DisplayLabel);
+            var adapterSpinner = new global::Android.Widget.ArrayAdapter<String>(this, Resource.Layout.spinner_item, DisplayLabel);
             spinnerClass.Adapter = adapterSpinner;
             spinnerClass.ItemSelected += SpinnerClass_ItemSelected;
         }

@@ -24,6 +24,7 @@ using Android.Provider;
 
 namespace SybeZa.Android.TeacherActivity
 {
+    using Android = global::Android;
     /// <summary>
     /// Shows a selected event's photos for one of the teacher's classes and lets the teacher add or
     /// delete them.

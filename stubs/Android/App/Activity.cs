@@ -10,21 +10,12 @@ namespace Android.App
 {
     public class Activity : ContextWrapper
     {
-        internal Activity ResultTo;
-        internal int RequestCode = -1;
-        Result resultCode = Result.Canceled;
-        Intent resultData;
-
         public Intent Intent { get; set; }
 
         // The root of the view tree set by SetContentView.
         public View ContentView { get; private set; }
 
         public LayoutInflater LayoutInflater => LayoutInflater.From(this);
-
-        public bool IsFinishing { get; internal set; }
-
-        public Application Application => (Application)Application.Context;
 
         protected virtual void OnCreate(Bundle savedInstanceState)
         {
@@ -53,11 +44,6 @@ namespace Android.App
 
         internal void PerformActivityResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
 
-        internal void PerformFinished()
-        {
-            ResultTo?.PerformActivityResult(RequestCode, resultCode, resultData);
-        }
-
         public virtual void SetContentView(int layoutResID)
         {
             SetContentView(LayoutInflater.From(this).Inflate(layoutResID, null));
@@ -81,22 +67,6 @@ namespace Android.App
         public void StartActivityForResult(Intent intent, int requestCode)
         {
             ActivityThread.StartActivity(this, intent, requestCode);
-        }
-
-        public void StartActivityForResult(Type activityType, int requestCode)
-        {
-            StartActivityForResult(new Intent(this, activityType), requestCode);
-        }
-
-        public void SetResult(Result resultCode)
-        {
-            SetResult(resultCode, null);
-        }
-
-        public void SetResult(Result resultCode, Intent data)
-        {
-            this.resultCode = resultCode;
-            resultData = data;
         }
 
         public virtual void Finish()

@@ -1,9 +1,8 @@
 // Stand-in for Android's ActivityThread and activity manager (framework internals): creates the app's activities
-// from intents, keeps the back stack (Finish, ClearTop, NewTask|ClearTask, NoHistory), delivers results, and keeps
-// what leaves the app: intents for other apps, broadcasts, and the StartActivityForResult a picker must answer.
+// from intents, keeps the back stack (Finish, ClearTop, NewTask|ClearTask), and keeps what leaves the app: intents
+// for other apps, broadcasts, and the StartActivityForResult a picker must answer (DeliverResult).
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using Android.Content;
 using Android.OS;
 
@@ -13,9 +12,6 @@ namespace Android.App
     {
         static readonly List<Activity> stack = new List<Activity>();
         static readonly List<Intent> sent = new List<Intent>();
-
-        // The back stack, bottom first.
-        public static IReadOnlyList<Activity> Activities => stack;
 
         public static Activity Current => stack.Count == 0 ? null : stack[stack.Count - 1];
 
@@ -45,8 +41,7 @@ namespace Android.App
                         sent.Add(intent);
                 return;
             }
-            var resultTo = requestCode >= 0 ? from as Activity : null;
-            Post(() => Launch(intent, resultTo, requestCode));
+            Post(() => Launch(intent));
         }
 
         internal static void SendBroadcast(Intent intent)
@@ -58,28 +53,18 @@ namespace Android.App
         // Creates the activity the intent names on top of the back stack, as `am start` does.
         public static Activity Launch(Intent intent)
         {
-            return Launch(intent, null, -1);
-        }
-
-        static Activity Launch(Intent intent, Activity resultTo, int requestCode)
-        {
             var type = intent.ComponentType;
             if ((intent.Flags & (ActivityFlags.NewTask | ActivityFlags.ClearTask)) == (ActivityFlags.NewTask | ActivityFlags.ClearTask))
                 while (stack.Count > 0)
-                    Remove(stack[stack.Count - 1], false);
+                    Remove(stack[stack.Count - 1]);
             else if ((intent.Flags & ActivityFlags.ClearTop) != 0)
             {
                 var index = stack.FindLastIndex(a => a.GetType() == type);
                 while (index >= 0 && stack.Count > index)
-                    Remove(stack[stack.Count - 1], false);
+                    Remove(stack[stack.Count - 1]);
             }
-            var top = Current;
-            if (top != null && ((top.Intent.Flags & ActivityFlags.NoHistory) != 0 || top.GetType().GetCustomAttribute<ActivityAttribute>()?.NoHistory == true))
-                Remove(top, false);
             var activity = (Activity)Activator.CreateInstance(type);
             activity.Intent = intent;
-            activity.ResultTo = resultTo;
-            activity.RequestCode = requestCode;
             stack.Add(activity);
             activity.PerformCreate(null);
             activity.PerformResume();
@@ -88,20 +73,18 @@ namespace Android.App
 
         internal static void Finish(Activity activity)
         {
-            activity.IsFinishing = true;
-            Post(() => Remove(activity, true));
+            Post(() =>
+            {
+                var wasTop = activity == Current;
+                if (Remove(activity) && wasTop)
+                    Current?.PerformResume();
+            });
         }
 
-        static void Remove(Activity activity, bool resumeNext)
+        static bool Remove(Activity activity)
         {
-            var wasTop = activity == Current;
-            if (!stack.Remove(activity))
-                return;
-            activity.IsFinishing = true;
-            AlertDialog.DismissAll(activity);
-            activity.PerformFinished();
-            if (resumeNext && wasTop && Current != null)
-                Current.PerformResume();
+            Dialog.DismissAll(activity);
+            return stack.Remove(activity);
         }
 
         // Drops every activity, dialog, pending request and sent intent without running the app's code (a fresh device).

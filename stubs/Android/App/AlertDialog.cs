@@ -23,13 +23,6 @@ namespace Android.App
 
         public bool IsShowing => showing.Contains(this);
 
-        public bool Cancelable { get; private set; } = true;
-
-        public void SetCancelable(bool flag)
-        {
-            Cancelable = flag;
-        }
-
         public void Show()
         {
             if (!IsShowing)
@@ -39,11 +32,6 @@ namespace Android.App
         public void Dismiss()
         {
             showing.Remove(this);
-        }
-
-        public void Cancel()
-        {
-            Dismiss();
         }
 
         internal static void DismissAll(Context owner = null)
@@ -56,7 +44,6 @@ namespace Android.App
     {
         public const int ButtonPositive = -1;
         public const int ButtonNegative = -2;
-        public const int ButtonNeutral = -3;
 
         readonly SortedDictionary<int, (string text, EventHandler<DialogClickEventArgs> handler)> buttons =
             new SortedDictionary<int, (string, EventHandler<DialogClickEventArgs>)>();
@@ -124,12 +111,6 @@ namespace Android.App
                 return this;
             }
 
-            public Builder SetCancelable(bool cancelable)
-            {
-                dialog.SetCancelable(cancelable);
-                return this;
-            }
-
             public Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler)
             {
                 dialog.Items = items;
@@ -146,13 +127,6 @@ namespace Android.App
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) => SetButton(ButtonPositive, text, handler);
 
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) => SetButton(ButtonNegative, text, handler);
-
-            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) => SetButton(ButtonNeutral, text, handler);
-
-            public AlertDialog Create()
-            {
-                return dialog;
-            }
 
             public AlertDialog Show()
             {

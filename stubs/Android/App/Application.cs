@@ -8,7 +8,5 @@ namespace Android.App
         static Application context;
 
         public static Context Context => context ??= new Application();
-
-        public override Context ApplicationContext => this;
     }
 }

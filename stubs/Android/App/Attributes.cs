@@ -9,16 +9,11 @@ namespace Android.App
     {
         public string Label { get; set; }
         public bool MainLauncher { get; set; }
-        public string Theme { get; set; }
-        public string Icon { get; set; }
-        public bool NoHistory { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
     public sealed class ServiceAttribute : Attribute
     {
-        public string Name { get; set; }
-        public bool Exported { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = false)]
@@ -30,6 +25,5 @@ namespace Android.App
         }
 
         public string[] Actions { get; }
-        public string[] Categories { get; set; }
     }
 }

@@ -8,10 +8,6 @@ namespace Android.App
     public enum PendingIntentFlags
     {
         OneShot = 0x40000000,
-        NoCreate = 0x20000000,
-        CancelCurrent = 0x10000000,
-        UpdateCurrent = 0x8000000,
-        Immutable = 0x4000000,
     }
 
     public sealed class PendingIntent : Java.Lang.Object

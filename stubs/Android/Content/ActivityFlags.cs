@@ -7,12 +7,9 @@ namespace Android.Content
     public enum ActivityFlags
     {
         GrantReadUriPermission = 0x1,
-        GrantWriteUriPermission = 0x2,
         ClearTask = 0x8000,
-        ReorderToFront = 0x20000,
         ClearTop = 0x4000000,
         NewTask = 0x10000000,
-        SingleTop = 0x20000000,
         NoHistory = 0x40000000,
     }
 }

@@ -42,14 +42,7 @@ namespace Android.Content
                 Uri = uri;
             }
 
-            public Item(string text)
-            {
-                Text = text;
-            }
-
             public Android.Net.Uri Uri { get; }
-
-            public string Text { get; }
         }
     }
 }

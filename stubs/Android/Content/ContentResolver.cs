@@ -73,12 +73,6 @@ namespace Android.Content
             return cursor;
         }
 
-        public string GetType(Android.Net.Uri url)
-        {
-            var cursor = Query(url, new[] { "mime_type" }, null, null, null);
-            return cursor != null && cursor.MoveToFirst() ? cursor.GetString(0) : null;
-        }
-
         public static string MimeTypeOf(string path)
         {
             switch (Path.GetExtension(path).ToLowerInvariant())

@@ -1,6 +1,5 @@
 // Stand-in for Android.Content.Context (Mono.Android): the app's package, resources, content resolver,
 // services, and activity starts and broadcasts handed to the ActivityThread.
-using System;
 using Android.App;
 using Android.Content.Res;
 using Android.Views;
@@ -19,8 +18,6 @@ namespace Android.Content
 
         public virtual ContentResolver ContentResolver => contentResolver;
 
-        public virtual Context ApplicationContext => Application.Context;
-
         public string GetString(int resId)
         {
             return Resources.GetString(resId);
@@ -34,11 +31,6 @@ namespace Android.Content
         public virtual void StartActivity(Intent intent)
         {
             ActivityThread.StartActivity(this, intent, -1);
-        }
-
-        public void StartActivity(Type type)
-        {
-            StartActivity(new Intent(this, type));
         }
 
         public virtual void SendBroadcast(Intent intent)

@@ -56,8 +56,6 @@ namespace Android.Content
         // The app's activity class this intent names; null for an intent that leaves the app.
         public Type ComponentType { get; private set; }
 
-        public Bundle Extras => extras == null ? null : new Bundle(extras);
-
         public Intent SetAction(string action)
         {
             Action = action;
@@ -97,12 +95,6 @@ namespace Android.Content
             return this;
         }
 
-        public Intent SetClass(Context packageContext, Type type)
-        {
-            ComponentType = type;
-            return this;
-        }
-
         Intent Put(string name, object value)
         {
             (extras ??= new Bundle()).Put(name, value);
@@ -111,33 +103,11 @@ namespace Android.Content
 
         public Intent PutExtra(string name, string value) => Put(name, value);
 
-        public Intent PutExtra(string name, int value) => Put(name, value);
-
-        public Intent PutExtra(string name, long value) => Put(name, value);
-
         public Intent PutExtra(string name, bool value) => Put(name, value);
 
         public Intent PutExtra(string name, IParcelable value) => Put(name, value);
 
-        public Intent PutExtras(Bundle bundle)
-        {
-            foreach (var key in bundle.KeySet())
-                Put(key, bundle.Get(key));
-            return this;
-        }
-
-        public bool HasExtra(string name)
-        {
-            return extras != null && extras.ContainsKey(name);
-        }
-
         public string GetStringExtra(string name) => extras?.GetString(name);
-
-        public int GetIntExtra(string name, int defaultValue) => extras == null ? defaultValue : extras.GetInt(name, defaultValue);
-
-        public long GetLongExtra(string name, long defaultValue) => extras == null ? defaultValue : extras.GetLong(name, defaultValue);
-
-        public bool GetBooleanExtra(string name, bool defaultValue) => extras == null ? defaultValue : extras.GetBoolean(name, defaultValue);
 
         public Java.Lang.Object GetParcelableExtra(string name) => extras?.Get(name) as Java.Lang.Object;
 

@@ -12,8 +12,6 @@ namespace Android.Database
         int GetColumnIndexOrThrow(string columnName);
         string[] GetColumnNames();
         string GetString(int columnIndex);
-        long GetLong(int columnIndex);
-        int GetInt(int columnIndex);
         void Close();
     }
 }

@@ -22,7 +22,7 @@ namespace Android.Database
 
         public int Count => rows.Count;
 
-        public bool IsClosed { get; private set; }
+        bool closed;
 
         public bool MoveToFirst()
         {
@@ -56,7 +56,7 @@ namespace Android.Database
 
         object Get(int columnIndex)
         {
-            if (IsClosed || position < 0 || position >= rows.Count)
+            if (closed || position < 0 || position >= rows.Count)
                 throw new IndexOutOfRangeException("Index " + position + " requested, with a size of " + rows.Count);
             return rows[position][columnIndex];
         }
@@ -66,19 +66,9 @@ namespace Android.Database
             return Get(columnIndex)?.ToString();
         }
 
-        public long GetLong(int columnIndex)
-        {
-            return Convert.ToInt64(Get(columnIndex) ?? 0L);
-        }
-
-        public int GetInt(int columnIndex)
-        {
-            return Convert.ToInt32(Get(columnIndex) ?? 0);
-        }
-
         public void Close()
         {
-            IsClosed = true;
+            closed = true;
         }
     }
 }

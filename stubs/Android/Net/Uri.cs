@@ -34,7 +34,7 @@ namespace Android.Net
 
         public string Authority { get; }
 
-        public string EncodedPath { get; }
+        string EncodedPath { get; }
 
         public string Path => System.Uri.UnescapeDataString(EncodedPath);
 

@@ -5,21 +5,7 @@ namespace Android.OS
     {
         public static class VERSION
         {
-            public static BuildVersionCodes SdkInt => BuildVersionCodes.P;
-
-            public static string Sdk => ((int)SdkInt).ToString();
+            public static string Sdk => "28";
         }
-    }
-
-    public enum BuildVersionCodes
-    {
-        Lollipop = 21,
-        LollipopMr1 = 22,
-        M = 23,
-        N = 24,
-        NMr1 = 25,
-        O = 26,
-        OMr1 = 27,
-        P = 28,
     }
 }

@@ -17,16 +17,6 @@ namespace Android.OS
                 values[pair.Key] = pair.Value;
         }
 
-        public ICollection<string> KeySet()
-        {
-            return values.Keys;
-        }
-
-        public bool ContainsKey(string key)
-        {
-            return values.ContainsKey(key);
-        }
-
         public object Get(string key)
         {
             return values.TryGetValue(key, out var value) ? value : null;
@@ -37,33 +27,14 @@ namespace Android.OS
             values[key] = value;
         }
 
-        T GetValue<T>(string key, T defaultValue)
+        public void PutString(string key, string value)
         {
-            return values.TryGetValue(key, out var value) && value is T t ? t : defaultValue;
+            values[key] = value;
         }
 
-        public void PutString(string key, string value) => Put(key, value);
-
-        public string GetString(string key) => GetValue<string>(key, null);
-
-        public void PutInt(string key, int value) => Put(key, value);
-
-        public int GetInt(string key, int defaultValue = 0) => GetValue(key, defaultValue);
-
-        public void PutLong(string key, long value) => Put(key, value);
-
-        public long GetLong(string key, long defaultValue = 0) => GetValue(key, defaultValue);
-
-        public void PutBoolean(string key, bool value) => Put(key, value);
-
-        public bool GetBoolean(string key, bool defaultValue = false) => GetValue(key, defaultValue);
-
-        public override string ToString()
+        public string GetString(string key)
         {
-            var parts = new List<string>();
-            foreach (var pair in values)
-                parts.Add(pair.Key + "=" + pair.Value);
-            return "Bundle[{" + string.Join(", ", parts) + "}]";
+            return Get(key) as string;
         }
     }
 }

@@ -7,13 +7,8 @@ namespace Android.OS
     public static class Environment
     {
         public const string DirectoryDownloads = "Download";
-        public const string DirectoryPictures = "Pictures";
-        public const string DirectoryDcim = "DCIM";
-        public const string DirectoryDocuments = "Documents";
 
         public static string ExternalStorageRoot { get; set; } = Path.Combine(Path.GetTempPath(), "android-sdcard");
-
-        public static Java.IO.File ExternalStorageDirectory => new Java.IO.File(Directory.CreateDirectory(ExternalStorageRoot).FullName);
 
         public static Java.IO.File GetExternalStoragePublicDirectory(string type)
         {

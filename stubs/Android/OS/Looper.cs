@@ -8,35 +8,26 @@ namespace Android.OS
 {
     public sealed class Looper : Java.Lang.Object
     {
-        [ThreadStatic]
-        static Looper current;
         readonly Queue<(SendOrPostCallback callback, object state)> queue = new Queue<(SendOrPostCallback, object)>();
+        readonly Thread thread = Thread.CurrentThread;
         int pending;
 
         Looper()
         {
-            Thread = Thread.CurrentThread;
             Context = new LooperSynchronizationContext(this);
         }
 
         public static Looper MainLooper { get; private set; }
 
-        public Thread Thread { get; }
-
         public SynchronizationContext Context { get; }
-
-        public static Looper MyLooper()
-        {
-            return current;
-        }
 
         public static void PrepareMainLooper()
         {
-            current = MainLooper = new Looper();
+            MainLooper = new Looper();
             SynchronizationContext.SetSynchronizationContext(MainLooper.Context);
         }
 
-        public bool IsCurrentThread => Thread.CurrentThread == Thread;
+        public bool IsCurrentThread => Thread.CurrentThread == thread;
 
         public void Post(Action action)
         {

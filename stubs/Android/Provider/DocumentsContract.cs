@@ -6,12 +6,6 @@ namespace Android.Provider
 {
     public static class DocumentsContract
     {
-        public static bool IsDocumentUri(Context context, Android.Net.Uri uri)
-        {
-            var segments = uri?.PathSegments;
-            return uri?.Scheme == ContentResolver.SchemeContent && segments.Count == 2 && segments[0] == "document";
-        }
-
         public static string GetDocumentId(Android.Net.Uri documentUri)
         {
             var segments = documentUri.PathSegments;

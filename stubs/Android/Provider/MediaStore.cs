@@ -16,9 +16,6 @@ namespace Android.Provider
                 {
                     public const string Id = "_id";
                     public const string Data = "_data";
-                    public const string DisplayName = "_display_name";
-                    public const string MimeType = "mime_type";
-                    public const string Size = "_size";
                 }
             }
         }

@@ -49,6 +49,13 @@ namespace Android.Views
             BackgroundResourceId = resid;
         }
 
+        public bool IsDirty { get; internal set; }
+
+        public void Invalidate()
+        {
+            IsDirty = true;
+        }
+
         public bool Post(Action action)
         {
             var looper = SynchronizationContext.Current;

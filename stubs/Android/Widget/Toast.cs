@@ -30,11 +30,6 @@ namespace Android.Widget
             return new Toast(text, duration);
         }
 
-        public static Toast MakeText(Context context, int resId, ToastLength duration)
-        {
-            return new Toast(context.GetString(resId), duration);
-        }
-
         public void Show()
         {
             lock (Shown)

@@ -6,6 +6,7 @@ using Android.Views;
 using Android.Widget;
 using Square.Picasso;
 using SybeZa.Android.Model;
+using SybeZa.Android.Model.AppComman;
 using SybeZa.Android.Service;
 using SybeZa.Android.TeacherActivity;
 using static Android.Support.V7.Widget.RecyclerView;

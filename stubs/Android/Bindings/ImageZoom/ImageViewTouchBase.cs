@@ -4,11 +4,11 @@ using Android.Widget;
 
 namespace IT.Norlarix.Android.Library.Imagezoom
 {
-    public abstract class ImageViewTouchBase : ImageView
+    public class ImageViewTouchBase : ImageView
     {
-        DisplayType displayType = DisplayType.FitIfBigger;
+        DisplayType displayType;
 
-        protected ImageViewTouchBase(Context context)
+        public ImageViewTouchBase(Context context)
             : base(context)
         {
         }
