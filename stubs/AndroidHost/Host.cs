@@ -46,6 +46,10 @@ namespace AndroidHost
             foreach (var id in NotificationManagerCompat.Active.Keys.ToList())
                 NotificationManagerCompat.From(Application.Context).Cancel(id);
             Android.OS.Environment.ExternalStorageRoot = Directory.CreateTempSubdirectory("android-sdcard-").FullName;
+            // The app's own files folder (SpecialFolder.Personal), fresh for each device.
+            var home = Directory.CreateTempSubdirectory("android-data-").FullName;
+            Directory.CreateDirectory(Path.Combine(home, "Documents"));
+            System.Environment.SetEnvironmentVariable("HOME", home);
             Resources.Override("api_url", apiUrl);
             var idClass = app.GetTypes().Single(t => t.Name == "Id" && t.DeclaringType?.Name == "Resource");
             foreach (var field in idClass.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(int)))
