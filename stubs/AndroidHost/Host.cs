@@ -51,6 +51,11 @@ namespace AndroidHost
             Directory.CreateDirectory(Path.Combine(home, "Documents"));
             System.Environment.SetEnvironmentVariable("HOME", home);
             Resources.Override("api_url", apiUrl);
+            // A fresh device runs a fresh app process: the app's static state (AppSession, AndroidStorage) starts empty.
+            var appAssemblies = app.GetReferencedAssemblies().Where(a => a.Name.StartsWith("SybeZa")).Select(Assembly.Load).Append(app);
+            foreach (var field in appAssemblies.SelectMany(a => a.GetTypes()).Where(t => t.TypeInitializer == null && !t.ContainsGenericParameters)
+                .SelectMany(t => t.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static)).Where(f => !f.IsLiteral && !f.IsInitOnly))
+                field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
             var idClass = app.GetTypes().Single(t => t.Name == "Id" && t.DeclaringType?.Name == "Resource");
             foreach (var field in idClass.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(int)))
             {
@@ -73,7 +78,7 @@ namespace AndroidHost
         {
             var words = commandLine.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 0)
-                return Screen();
+                return Do(() => { });
             var args = words.Skip(1).ToArray();
             switch (words[0])
             {
@@ -425,7 +430,8 @@ namespace AndroidHost
                     var selected = spinner.ChildCount == 0 ? null : Shown(spinner.GetChildAt(0)).OfType<TextView>().FirstOrDefault();
                     return spinner.SelectedItemPosition < 0 ? " (empty)" : " selected " + spinner.SelectedItemPosition + (selected == null ? "" : Quote(selected.Text));
                 case ViewPager pager:
-                    return " page " + pager.CurrentItem + " of " + (pager.Adapter?.Count ?? 0);
+                    var pageImage = ShownChildren(pager).FirstOrDefault() as ImageView;
+                    return " page " + pager.CurrentItem + " of " + (pager.Adapter?.Count ?? 0) + (pageImage == null ? "" : State(pageImage));
                 case ViewGroup list when IsList(list):
                     return " (" + list.ChildCount + " rows)";
                 default:
@@ -445,7 +451,7 @@ namespace AndroidHost
                     break;
                 case CompactCalendarView calendar:
                     var month = calendar.FirstDayOfCurrentMonth;
-                    var days = calendar.GetEventsForMonth(month).Select(e => DateTimeOffset.FromUnixTimeMilliseconds(e.TimeInMillis).ToLocalTime().ToString("yyyy-MM-dd"));
+                    var days = calendar.GetEventsForMonth(month).Select(e => DateTimeOffset.FromUnixTimeMilliseconds(e.TimeInMillis).ToLocalTime().ToString("yyyy-MM-dd") + " #" + ((uint)e.Color).ToString("X8"));
                     tail.Add("calendar " + DateTimeOffset.FromUnixTimeMilliseconds(month.Time).ToLocalTime().ToString("yyyy-MM") + ": " + string.Join(", ", days));
                     break;
                 case PieChart chart when chart.Data?.DataSet != null:

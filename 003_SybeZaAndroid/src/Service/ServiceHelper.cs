@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Net.Http;
 using System.Text;
@@ -167,12 +168,12 @@ namespace SybeZa.Android.Service
 
         async Task<T> Get<T>(string url, string page, params string[] query)
         {
-            return await Read<T>(await client.GetAsync(Address(url, page, query)));
+            return await Read<T>(client.GetAsync(Address(url, page, query)));
         }
 
         async Task<T> Post<T>(string url, string page, HttpContent body, params string[] query)
         {
-            return await Read<T>(await client.PostAsync(Address(url, page, query), body));
+            return await Read<T>(client.PostAsync(Address(url, page, query), body));
         }
 
         static string Address(string url, string page, string[] query)
@@ -181,12 +182,24 @@ namespace SybeZa.Android.Service
             return url + "NEWPHP/" + page + (query.Length > 0 ? "?" + string.Join("&", pairs) : "");
         }
 
-        static async Task<T> Read<T>(HttpResponseMessage response)
+        // The call counts as an operation of the caller's SynchronizationContext (as WebClient's do), so the main looper
+        // waits for it even when the caller does not await it; its answer always comes back later, as on a device, even
+        // when a local server answers at once.
+        static async Task<T> Read<T>(Task<HttpResponseMessage> call)
         {
-            using (response)
+            var operation = AsyncOperationManager.CreateOperation(null);
+            try
             {
-                response.EnsureSuccessStatusCode();
-                return JsonConvert.DeserializeObject<T>(await response.Content.ReadAsStringAsync());
+                await Task.Yield();
+                using (var response = await call)
+                {
+                    response.EnsureSuccessStatusCode();
+                    return JsonConvert.DeserializeObject<T>(await response.Content.ReadAsStringAsync());
+                }
+            }
+            finally
+            {
+                operation.OperationCompleted();
             }
         }
     }
