@@ -5,19 +5,16 @@ namespace SybeZa.Tests
     public class LoginTests : AppTest
     {
         [Fact]
-        public void TeacherLogsInToTheTeacherHomeWithoutTheStaffLeavesTile()
+        public void StaffLogInToTheTeacherHomeAndOnlyThePrincipalSeesStaffLeaves()
         {
             var home = LoginAs("teacher", "teach123");
             Assert.StartsWith("TeacherHomeActivity", home);
             Assert.Contains("TextView txtTeacherName \"Neha Kulkarni\"", home);
             Assert.Contains("Button btnMyLeaves", home);
             Assert.DoesNotContain("btnStaffLeaves", home);
-        }
 
-        [Fact]
-        public void PrincipalSeesTheStaffLeavesTile()
-        {
-            var home = LoginAs("principal", "princ123");
+            Run("tap btnLogout");
+            home = LoginAs("principal", "princ123");
             Assert.Contains("TextView txtRoleName \"Principal\"", home);
             Assert.Contains("Button btnStaffLeaves \"Staff Leaves\"", home);
         }

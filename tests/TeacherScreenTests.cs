@@ -137,9 +137,9 @@ namespace SybeZa.Tests
         }
 
         [Fact]
-        public void LeaveAttachmentShowsByItsKindAndStaffLeavesAreThePrincipals()
+        public void LeaveAttachmentShowsByItsKind()
         {
-            Assert.DoesNotContain("btnStaffLeaves", LoginAs("teacher", "teach123"));
+            LoginAs("teacher", "teach123");
             Assert.DoesNotContain("imgPreview", Run("tap btnMyLeaves", "tap img_view_attachment 1"));
 
             Run("tap break_back", "tap backbtn", "tap btnLogout");
