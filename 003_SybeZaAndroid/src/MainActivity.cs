@@ -77,12 +77,10 @@ namespace SybeZa.Android
                     AppSession.UserName = userName;
                     AppSession.Password = password;
                     AppSession.UserId = login.UserId;
-                    AppSession.RoleId = login.RoleId;
                     AppSession.RoleName = login.RoleName;
                     AppSession.NameDisplayLabel = login.NameDisplayLabel;
                     AppSession.TenantId = login.TenantId;
                     AppSession.AcademicYearId = login.AcademicYearId;
-                    AppSession.AcademicYearName = login.AcademicYearName;
                     AppSession.profilePicURL = login.profilePicURL;
                     Open(typeof(TeacherHomeActivity), roleName == null);
                     return;

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text.Json;
-using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
@@ -86,7 +85,7 @@ namespace SchoolApi
                 Page(app, "Parent/GetEventPhoto.php", c => List("status", "EventPhoto", Tenant(c) ? data.Photos.Where(p => p.ClassSectionId == c.Int("ClassSectionId"))
                     .Select(p => new { EventName = data.Events.First(e => e.EventId == p.EventId).EventName, photopath = p.File, p.PhotoId }) : null));
                 Page(app, "Parent/GetStudentHomework.php", c => List("Status", "HomeworkList", data.Homework.Where(h => h.ClassSectionId == c.Int("ClassSectionId")).OrderByDescending(h => h.Date)
-                    .Select(h => new { h.HomeworkId, school.TenantId, h.ClassSectionId, h.TeacherId, Homework = h.Text, Homework_photos = Link(c, h.File), IsActive = 1, Date = D(h.Date), FileType = Extension(h.File) })));
+                    .Select(h => new { h.HomeworkId, school.TenantId, h.ClassSectionId, h.TeacherId, Homework = h.Text, Homework_photos = Link(c, h.File), Date = D(h.Date), FileType = Extension(h.File) })));
                 Page(app, "Parent/GetStudentNoticeList.php", c => List("Status", "NoticeSMS", Of(c.Int("StudentId")).SelectMany(s => data.Notices.Where(n => n.AcademicYearId == c.Int("AcademicYearId")
                     && For(s, n.StudentId, n.ClassSectionId)).OrderByDescending(n => n.Date).Select(n => NoticeRow(c, n)))));
                 Page(app, "Parent/GetClassTimeTable.php", c => List("Status", "ClassTimeTable", data.Timetable.Where(p => p.ClassSectionId == c.Int("ClassSectionId") && p.AcademicYearId == c.Int("AcademicYearId"))));
@@ -98,7 +97,7 @@ namespace SchoolApi
                 Page(app, "Parent/GetReceiptList.php", c => Receipts(c, "School"));
                 Page(app, "Parent/GetOtherFeesReceiptList.php", c => Receipts(c, "Other"));
                 Page(app, "Teacher/GetTeacherClassList.php", c => List("status", "GET_TEACHER_CLASS", data.Staff.Where(t => t.UserId == c.Int("TeacherId")).SelectMany(t => t.ClassSectionIds.Select(id => Class(id))
-                    .Select(k => new { k.DisplayLabel, IsUse = 1, NameDisplayLabel = t.Name, school.TenantId, k.ClassTeacherId, TeacherId = t.UserId, k.ClassSectionId }))));
+                    .Select(k => new { k.DisplayLabel, NameDisplayLabel = t.Name, school.TenantId, k.ClassTeacherId, TeacherId = t.UserId, k.ClassSectionId }))));
                 Page(app, "Teacher/GetTeacherNoticeList.php", c => List("Status", "NoticeSMS", data.Notices.Where(n => n.ClassSectionId == c.Int("ClassSectionId") || n.ClassSectionId == 0)
                     .OrderByDescending(n => n.Date).Select(n => NoticeRow(c, n))));
                 Page(app, "Teacher/GetClassStudentList.php", c => List("status", "StudentList", data.Students.Where(s => s.ClassSectionId == c.Int("ClassSectionId")).OrderBy(s => int.Parse(s.RollNo))
@@ -211,7 +210,7 @@ namespace SchoolApi
                     s.FirstName, s.MiddleName, s.LastName, NameDisplayLabel = s.Name, school.TenantId, s.StudentId, s.PRN, s.AcademicYearId, s.RollNo,
                     CurrentClassSectionId = s.ClassSectionId, s.LocalAddress, k.DisplayLabel, school.BoardName, school.TenantBoardId, AcademicYearName = Year(s.AcademicYearId),
                     DOB = D(s.DOB), data.Parents.First(p => p.UserName == s.FatherContact1).RoleId, UserName = s.FatherContact1, profilePicURL = "http://" + Link(c, s.Photo),
-                    s.FatherContact1, RoleName = "Parent", UserId = s.StudentId, school.SchoolSectionId, k.TenantClassId
+                    s.FatherContact1, school.SchoolSectionId, k.TenantClassId
                 };
             }
 
@@ -248,7 +247,7 @@ namespace SchoolApi
                 return new
                 {
                     o.OtherFeeId, o.FeeHeadId, o.FeeCategoryId, o.AcademicYearId, school.TenantId, o.TenantClassId, school.TenantBoardId, o.Amount, school.ReceiptName,
-                    school.ReceiptAddress, school.MerchantKey, RecordStatus = "Active", AcademicYearName = Year(o.AcademicYearId), o.FeeCategoryName, o.FeeHeadName,
+                    school.ReceiptAddress, school.MerchantKey, AcademicYearName = Year(o.AcademicYearId), o.FeeCategoryName, o.FeeHeadName,
                     TenantClassName = k.DisplayLabel, school.BoardName, school.MID, o.OnlineActive
                 };
             }
@@ -258,7 +257,7 @@ namespace SchoolApi
                 var s = Of(m.StudentId).First();
                 return new
                 {
-                    id = m.ChatId, message = m.Desc1, dateTime = m.Date.ToString("dd-MM-yyyy HH:mm"), m.ChatId, Date1 = D(m.Date), school.TenantId,
+                    dateTime = m.Date.ToString("dd-MM-yyyy HH:mm"), m.ChatId, Date1 = D(m.Date), school.TenantId,
                     UserId = m.StudentId, m.Desc1, ShowName = m.ReplyId == 0 ? s.Name : StaffName(m.ReplyId), m.ReplyId, Attachment = m.Attachment ?? "",
                     Status = m.ReplyId == 0 ? "N" : "R", NameDisplayLabel = s.Name, Class(s.ClassSectionId).DisplayLabel, UploadImagePath = Link(c, s.Photo)
                 };
@@ -355,7 +354,7 @@ namespace SchoolApi
                 {
                     file.CopyTo(stream);
                 }
-                data.Photos.Add(new Photo { PhotoId = photoId, EventId = eventId, ClassSectionId = c.Int("ClassSectionId"), TeacherId = c.Int("TeacherId"), File = name });
+                data.Photos.Add(new Photo { PhotoId = photoId, EventId = eventId, ClassSectionId = c.Int("ClassSectionId"), File = name });
                 data.Save();
                 return true;
             }

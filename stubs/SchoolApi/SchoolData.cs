@@ -118,7 +118,6 @@ namespace SchoolApi
 
     public class Period
     {
-        public string SubjectName { get; set; }
         public string Timing { get; set; }
         public int ClassSectionId { get; set; }
         public int AcademicYearId { get; set; }
@@ -253,7 +252,6 @@ namespace SchoolApi
         public int PhotoId { get; set; }
         public int EventId { get; set; }
         public int ClassSectionId { get; set; }
-        public int TeacherId { get; set; }
         public string File { get; set; }
     }
 

@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Widget;
 using Square.Picasso;
 using SybeZa.Android.Model;
-using SybeZa.Android.Model.AppComman;
 using System;
 using System.Collections.Generic;
 
@@ -32,7 +31,7 @@ namespace SybeZa.Android.AdpterComponant
             vh.Image.SetImageResource(list[position].PhotoId);
             vh.txt_category_name.Text = list[position].EventName;
             EventPhoto item = list[position];
-            Picasso.With(context).Load(AppSession.ApiUrl + "UploadGallery/" + item.photopath).Fit().Tag(context).Placeholder(Resource.Drawable.no_image_placeholder).Error(Resource.Drawable.no_image_icon).Into(vh.Image);
+            Picasso.With(context).Load(Model.AppComman.AppSession.ApiUrl + "UploadGallery/" + item.photopath).Fit().Tag(context).Placeholder(Resource.Drawable.no_image_placeholder).Error(Resource.Drawable.no_image_icon).Into(vh.Image);
             ImageView imageview = vh.Image;
             if (!vh.Image.HasOnClickListeners)
             {

@@ -59,7 +59,6 @@ namespace SybeZa.Android.TeacherActivity
             {
                 isMe = m.ReplyId != 0,
                 ReplyId = m.ReplyId,
-                ChatId = m.ChatId,
                 Desc1 = m.Desc1,
                 dateTime = (m.ReplyId == AppSession.UserId ? "you" : m.ShowName) + " " + m.Date1.date.ToString("dd-MM-yyyy") + " " + m.Date1.date.ToShortTimeString()
             }).ToList();

@@ -7,16 +7,13 @@ namespace Android.Content
     {
         readonly List<Item> items = new List<Item>();
 
-        public ClipData(string label, string[] mimeTypes, Item item)
+        ClipData(string label, Item item)
         {
             Label = label;
-            MimeTypes = mimeTypes;
             items.Add(item);
         }
 
         public string Label { get; }
-
-        public string[] MimeTypes { get; }
 
         public int ItemCount => items.Count;
 
@@ -32,7 +29,7 @@ namespace Android.Content
 
         public static ClipData NewRawUri(string label, Android.Net.Uri uri)
         {
-            return new ClipData(label, new[] { "text/uri-list" }, new Item(uri));
+            return new ClipData(label, new Item(uri));
         }
 
         public class Item : Java.Lang.Object

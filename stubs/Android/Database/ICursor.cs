@@ -5,9 +5,7 @@ namespace Android.Database
 {
     public interface ICursor : IJavaObject
     {
-        int Count { get; }
         bool MoveToFirst();
-        bool MoveToNext();
         int GetColumnIndex(string columnName);
         int GetColumnIndexOrThrow(string columnName);
         string[] GetColumnNames();

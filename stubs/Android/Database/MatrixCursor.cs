@@ -20,20 +20,12 @@ namespace Android.Database
             rows.Add(columnValues);
         }
 
-        public int Count => rows.Count;
-
         bool closed;
 
         public bool MoveToFirst()
         {
             position = 0;
             return rows.Count > 0;
-        }
-
-        public bool MoveToNext()
-        {
-            position = Math.Min(position + 1, rows.Count);
-            return position < rows.Count;
         }
 
         public int GetColumnIndex(string columnName)

@@ -1,21 +1,11 @@
-// Stand-in for Android.Graphics.Bitmap (Mono.Android): keeps the encoded image bytes, its size and where it came from; no pixels.
+// Stand-in for Android.Graphics.Bitmap (Mono.Android): a decoded image, keeping where it came from; no pixels.
 namespace Android.Graphics
 {
     public sealed class Bitmap : Java.Lang.Object
     {
-        internal Bitmap(byte[] bytes, int width, int height, string source)
+        internal Bitmap()
         {
-            Bytes = bytes;
-            Width = width;
-            Height = height;
-            Source = source;
         }
-
-        public byte[] Bytes { get; }
-
-        public int Width { get; }
-
-        public int Height { get; }
 
         public string Source { get; internal set; }
     }

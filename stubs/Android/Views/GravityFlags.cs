@@ -6,7 +6,6 @@ namespace Android.Views
     [Flags]
     public enum GravityFlags
     {
-        NoGravity = 0,
         Left = 3,
         Right = 5,
     }

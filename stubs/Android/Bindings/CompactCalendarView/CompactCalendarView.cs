@@ -12,8 +12,6 @@ namespace Com.Github.Sundeepk.Compactcalendarview
 {
     public class CompactCalendarView : View
     {
-        public const int FillLargeIndicator = 1;
-        public const int NoFillLargeIndicator = 2;
         public const int SmallIndicator = 3;
 
         readonly List<Event> events = new List<Event>();

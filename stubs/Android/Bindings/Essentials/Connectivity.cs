@@ -6,10 +6,8 @@ namespace Xamarin.Essentials
 {
     public enum NetworkAccess
     {
-        Unknown,
         None,
         Local,
-        ConstrainedInternet,
         Internet
     }
 

@@ -16,8 +16,7 @@ namespace IT.Norlarix.Android.Library.Imagezoom
         public enum DisplayType
         {
             None,
-            FitToScreen,
-            FitIfBigger
+            FitToScreen
         }
 
         public DisplayType GetDisplayType()

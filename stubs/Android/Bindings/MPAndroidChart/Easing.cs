@@ -5,7 +5,6 @@ namespace MikePhil.Charting.Animation
     {
         public enum EasingOption
         {
-            Linear,
             EaseInOutCubic
         }
     }

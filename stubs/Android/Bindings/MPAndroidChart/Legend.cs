@@ -7,12 +7,8 @@ namespace MikePhil.Charting.Components
 
         public enum LegendForm
         {
-            None,
-            Empty,
-            Default,
             Square,
-            Circle,
-            Line
+            Circle
         }
     }
 }

@@ -1,5 +1,4 @@
-// Stand-in for Square.OkHttp3.OkHttpClient, ICall, Response and ResponseBody (OkHttp3 binding): a call is sent through .NET's HttpClient.
-using System.IO;
+// Stand-in for Square.OkHttp3.OkHttpClient, ICall and Response (OkHttp3 binding): a call is sent through .NET's HttpClient.
 using System.Net.Http;
 
 namespace Square.OkHttp3
@@ -27,11 +26,8 @@ namespace Square.OkHttp3
             public Response Execute()
             {
                 var message = new HttpRequestMessage(new HttpMethod(request.Method), request.Url) { Content = request.Body?.ToContent() };
-                using (var answer = client.Send(message))
-                using (var reader = new StreamReader(answer.Content.ReadAsStream()))
-                {
-                    return new Response((int)answer.StatusCode, new ResponseBody(reader.ReadToEnd()));
-                }
+                using (client.Send(message))
+                    return new Response();
             }
         }
     }
@@ -43,34 +39,5 @@ namespace Square.OkHttp3
 
     public sealed class Response : Java.Lang.Object
     {
-        readonly ResponseBody body;
-
-        internal Response(int code, ResponseBody body)
-        {
-            Code = code;
-            this.body = body;
-        }
-
-        public int Code { get; }
-
-        public ResponseBody Body()
-        {
-            return body;
-        }
-    }
-
-    public sealed class ResponseBody : Java.Lang.Object
-    {
-        readonly string text;
-
-        internal ResponseBody(string text)
-        {
-            this.text = text;
-        }
-
-        public string String()
-        {
-            return text;
-        }
     }
 }

@@ -19,19 +19,6 @@ namespace Java.IO
 
         public string Name => System.IO.Path.GetFileName(Path);
 
-        public bool Exists()
-        {
-            return System.IO.File.Exists(Path) || System.IO.Directory.Exists(Path);
-        }
-
-        public bool Mkdirs()
-        {
-            if (Exists())
-                return false;
-            System.IO.Directory.CreateDirectory(Path);
-            return true;
-        }
-
         public override string ToString()
         {
             return Path;

@@ -1,5 +1,4 @@
-// Stand-in for Android.Support.V7.Widget.LinearLayoutManager (Xamarin.Android.Support.v7.RecyclerView): rows in a list;
-// with no screen to fill, the last visible row is the one last scrolled to, else the last row.
+// Stand-in for Android.Support.V7.Widget.LinearLayoutManager (Xamarin.Android.Support.v7.RecyclerView): rows in a list.
 using Android.Content;
 
 namespace Android.Support.V7.Widget
@@ -8,11 +7,6 @@ namespace Android.Support.V7.Widget
     {
         public LinearLayoutManager(Context context)
         {
-        }
-
-        public int FindLastVisibleItemPosition()
-        {
-            return ScrolledTo != RecyclerView.NoPosition ? ScrolledTo : ItemCount - 1;
         }
     }
 }

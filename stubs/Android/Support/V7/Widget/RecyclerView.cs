@@ -24,14 +24,7 @@ namespace Android.Support.V7.Widget
         public void SetLayoutManager(LayoutManager layout)
         {
             this.layout = layout;
-            if (layout != null)
-                layout.RecyclerView = this;
             Rebuild();
-        }
-
-        public LayoutManager GetLayoutManager()
-        {
-            return layout;
         }
 
         public void SetAdapter(Adapter adapter)
@@ -40,11 +33,6 @@ namespace Android.Support.V7.Widget
             this.adapter = adapter;
             adapter?.Attached.Add(this);
             Rebuild();
-        }
-
-        public Adapter GetAdapter()
-        {
-            return adapter;
         }
 
         public int GetChildLayoutPosition(View child)
@@ -73,7 +61,6 @@ namespace Android.Support.V7.Widget
             {
                 var holder = adapter.OnCreateViewHolder(this, 0);
                 holder.LayoutPosition = position;
-                holder.ItemId = adapter.GetItemId(position);
                 adapter.OnBindViewHolder(holder, position);
                 holders.Add(holder);
                 AddView(holder.ItemView);
@@ -112,16 +99,11 @@ namespace Android.Support.V7.Widget
             public View ItemView { get; }
 
             public int LayoutPosition { get; internal set; } = NoPosition;
-
-            public long ItemId { get; internal set; } = NoPosition;
         }
 
         public abstract class LayoutManager : Java.Lang.Object
         {
-            internal RecyclerView RecyclerView;
             internal int ScrolledTo = NoPosition;
-
-            public int ItemCount => RecyclerView?.adapter?.ItemCount ?? 0;
 
             public virtual void ScrollToPosition(int position)
             {
