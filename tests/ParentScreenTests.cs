@@ -16,8 +16,16 @@ namespace SybeZa.Tests
             var today = DateTime.Now;
             // The seed records the first five days of this month: 1, 1, 1, 0, 1.
             Assert.Contains("TextView textMonthandYear \"" + today.ToString("MMM - yyyy") + "\"", screen);
-            Assert.Contains("chart: P 4, A 1, NA " + (DateTime.DaysInMonth(today.Year, today.Month) - 5), screen);
+            Assert.Contains("chart: P 4 #FF006400, A 1 #FFFF0000, NA " + (DateTime.DaysInMonth(today.Year, today.Month) - 5) + " #FFD3D3D3", screen);
             Assert.Contains(today.ToString("yyyy-MM") + "-04 #FFFF0000, " + today.ToString("yyyy-MM") + "-05 #FF006400, " + today.ToString("yyyy-MM") + "-06 #FFD3D3D3", screen);
+        }
+
+        [Fact]
+        public void ChartSlicesKeepTheirColoursWhenAKindOfDayIsMissing()
+        {
+            ParentHome(1);
+            // The seed records four absent days for Diya this month and none present.
+            Assert.Contains("chart: A 4 #FFFF0000, NA ", Run("tap btnAttendance"));
         }
 
         [Fact]
@@ -29,7 +37,7 @@ namespace SybeZa.Tests
             var screen = Run("swipe compactcalendar_view prev");
             Assert.Contains("TextView textMonthandYear \"" + previous.ToString("MMM - yyyy") + "\"", screen);
             Assert.Contains("calendar " + previous.ToString("yyyy-MM") + ": ", screen);
-            Assert.Contains(", A 3, NA ", screen);
+            Assert.Contains(", A 3 #FFFF0000, NA ", screen);
 
             // A month with no record at all empties the chart.
             Assert.EndsWith("chart:", Run("swipe compactcalendar_view prev"));

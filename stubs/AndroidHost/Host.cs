@@ -455,7 +455,9 @@ namespace AndroidHost
                     tail.Add("calendar " + DateTimeOffset.FromUnixTimeMilliseconds(month.Time).ToLocalTime().ToString("yyyy-MM") + ": " + string.Join(", ", days));
                     break;
                 case PieChart chart when chart.Data?.DataSet != null:
-                    tail.Add("chart: " + string.Join(", ", chart.Data.DataSet.Values.Select(e => e.Label + " " + e.Value)));
+                    var colors = chart.Data.DataSet.Colors;
+                    // Like MPAndroidChart, a slice takes the colour at its index, the colours repeating.
+                    tail.Add("chart: " + string.Join(", ", chart.Data.DataSet.Values.Select((e, i) => e.Label + " " + e.Value + " #" + ((uint)colors[i % colors.Count]).ToString("X8"))));
                     break;
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net.Http.Headers;
 using Android.App;
 using Android.Content;
@@ -341,8 +342,7 @@ namespace SybeZa.Android.ParentActivity
             List<string> xAxisValues = new List<string>();
             for (var i = 0; i < NumberOfCalls.Length; i++)
             {
-                // Zero counts are left out so no empty slice is drawn, but the colours are then
-                // applied by position: with no present days, the absent slice is drawn green.
+                // Zero counts are left out so no empty slice is drawn; so are their colours below.
                 if (NumberOfCalls[i] != 0)
                 {
                     entries.Add(new PieEntry(NumberOfCalls[i], MothOfCalls[i]));
@@ -353,7 +353,7 @@ namespace SybeZa.Android.ParentActivity
                 xAxisValues.Add(MothOfCalls[i]);
             }
             PieDataSet dataset = new PieDataSet(entries, "Attendance Chart");
-            var customColors = new int[] { Color.DarkGreen, Color.Red, Color.LightGray };
+            var customColors = new int[] { Color.DarkGreen, Color.Red, Color.LightGray }.Where((color, i) => NumberOfCalls[i] != 0).ToArray();
             dataset.SliceSpace = 0;
             dataset.ValueTextSize = 10;
             dataset.SetColors(customColors);
