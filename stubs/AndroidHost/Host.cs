@@ -234,7 +234,7 @@ namespace AndroidHost
                 if (v is AbsListView list && v != view)
                 {
                     var position = list.GetPositionForView(view);
-                    list.PerformItemClick(list.GetChildAt(position), position, list.Adapter.GetItemId(position));
+                    list.PerformItemClick(list.GetChildAt(position), position);
                     return;
                 }
                 if (v.PerformClick() || v is CompoundButton)
@@ -251,7 +251,7 @@ namespace AndroidHost
                     spinner.SetSelection(position);
                     break;
                 case AbsListView list when position >= 0 && position < list.ChildCount:
-                    list.PerformItemClick(list.GetChildAt(position), position, list.Adapter.GetItemId(position));
+                    list.PerformItemClick(list.GetChildAt(position), position);
                     break;
                 default:
                     throw new CommandException("no item " + position + " to choose there");

@@ -17,55 +17,37 @@ namespace Android.Widget
 
         public event EventHandler<ItemSelectedEventArgs> ItemSelected;
 
-        public virtual bool PerformItemClick(View view, int position, long id)
+        public virtual bool PerformItemClick(View view, int position)
         {
             if (ItemClick == null)
                 return false;
-            ItemClick(this, new ItemClickEventArgs(this, view, position, id));
+            ItemClick(this, new ItemClickEventArgs(view, position));
             return true;
         }
 
-        protected void OnItemSelected(View view, int position, long id)
+        protected void OnItemSelected(View view, int position)
         {
-            ItemSelected?.Invoke(this, new ItemSelectedEventArgs(this, view, position, id));
+            ItemSelected?.Invoke(this, new ItemSelectedEventArgs(view, position));
         }
 
         public class ItemClickEventArgs : EventArgs
         {
-            public ItemClickEventArgs(AdapterView parent, View view, int position, long id)
+            public ItemClickEventArgs(View view, int position)
             {
-                Parent = parent;
                 View = view;
                 Position = position;
-                Id = id;
             }
-
-            public AdapterView Parent { get; }
 
             public View View { get; }
 
             public int Position { get; }
-
-            public long Id { get; }
         }
 
-        public class ItemSelectedEventArgs : EventArgs
+        public class ItemSelectedEventArgs : ItemClickEventArgs
         {
-            public ItemSelectedEventArgs(AdapterView parent, View view, int position, long id)
+            public ItemSelectedEventArgs(View view, int position) : base(view, position)
             {
-                Parent = parent;
-                View = view;
-                Position = position;
-                Id = id;
             }
-
-            public AdapterView Parent { get; }
-
-            public View View { get; }
-
-            public int Position { get; }
-
-            public long Id { get; }
         }
     }
 }

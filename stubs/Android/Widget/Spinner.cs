@@ -47,7 +47,7 @@ namespace Android.Widget
             if (selected == reported || selected == InvalidPosition)
                 return;
             reported = selected;
-            OnItemSelected(GetChildAt(0), selected, adapter.GetItemId(selected));
+            OnItemSelected(GetChildAt(0), selected);
         }
     }
 }
