@@ -1,7 +1,5 @@
 using System.Threading.Tasks;
-using Android.OS;
 using Android.Support.V4.View;
-using Android.Views;
 using SybeZa.Android;
 using Xunit;
 
@@ -9,14 +7,6 @@ namespace SybeZa.Tests
 {
     public class FeeScreenTests : AppTest
     {
-        // The host's tap picks the first list holding the id, so a row of the other-fees list is clicked here directly.
-        string TapInOtherList(int viewId, int row)
-        {
-            var view = ((ViewGroup)Host.Current.FindViewById(Resource.Id.recycler_other)).GetChildAt(row).FindViewById(viewId);
-            Looper.MainLooper.Post(() => view.PerformClick());
-            return Run("");
-        }
-
         [Fact]
         public void FeesListBothKindsAndPayNowOpensTheUnpaidPaymentPage()
         {
@@ -38,7 +28,7 @@ namespace SybeZa.Tests
         {
             ParentHome();
             Run("tap btnFees");
-            var page = TapInOtherList(Resource.Id.btnPay, 0);
+            var page = Run("tap btnPay 0 recycler_other");
             Assert.StartsWith("WebPostOtherFessActivity", page);
             Assert.Contains("NEWPHP/Payment/PayOtherFees.php?StudentId=1&", page);
             Assert.Contains("Fee: Annual Day Costume", page);
@@ -53,7 +43,7 @@ namespace SybeZa.Tests
             var school = Run("tap btnPay 1");
             Assert.StartsWith("FeesActivity", school);
             Assert.Contains("toast: Sorry online pay fees option not active !!!!", school);
-            var other = TapInOtherList(Resource.Id.btnPay, 1);
+            var other = Run("tap btnPay 1 recycler_other");
             Assert.StartsWith("FeesActivity", other);
             Assert.Contains("toast: Sorry online pay fees option not active !!!!", other);
         }
@@ -78,7 +68,7 @@ namespace SybeZa.Tests
         {
             ParentHome();
             Run("tap btnReceipt");
-            var online = TapInOtherList(Resource.Id.imgDownload, 0);
+            var online = Run("tap imgDownload 0 recycler_other");
             Assert.Contains("TextView txtHeader \"Other Fees Receipt\"", online);
             Assert.Contains("TextView txt_Details \"Transaction No : TXN55120987\"", online);
 

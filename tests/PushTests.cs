@@ -1,7 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using Android.Support.V4.App;
+using AndroidHost;
 using Firebase.Iid;
 using SchoolApi;
 using SybeZa.Android;
@@ -23,8 +23,10 @@ namespace SybeZa.Tests
             var stored = new SQLiteHelper().Query<AppNotification>(SQLiteHelper.DbPath, "select * from AppNotification").Single();
             Assert.Equal(("Notice", "Sports day on Friday", 0), (stored.NotificationType, stored.NotificationText, stored.IsRead));
 
-            NotificationManagerCompat.Active[ParenthomeActiity.NOTIFICATION_ID].ContentIntent.Send();
-            Assert.Contains("TextView txtNoticeCount \"1\"", Run(""));
+            var home = Run("notification 100");
+            Assert.Contains("TextView txtNoticeCount \"1\"", home);
+            Assert.DoesNotContain("notification 100", home);
+            Assert.Throws<CommandException>(() => Run("notification 100"));
             Assert.IsType<ParenthomeActiity>(Host.Current);
             Assert.Equal("Sports day on Friday", Host.Current.Intent.GetStringExtra("body"));
 

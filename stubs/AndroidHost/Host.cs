@@ -1,5 +1,6 @@
 // Stand-in for the Android device: starts the app's activities on the main looper, takes the host commands of
-// DESIGN.md (start, tap, type, choose, check, swipe, dialog, pick, push, token, back, quit) and prints the screen.
+// DESIGN.md (start, tap, type, choose, check, swipe, dialog, pick, push, notification, token,
+// back, quit) and prints the screen.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -88,8 +89,8 @@ namespace AndroidHost
                         ?? throw new CommandException("no activity " + args[0]);
                     return Do(() => ActivityThread.Launch(new Intent(Application.Context, type)));
                 case "tap":
-                    Need(args, 1, "tap ID [ROW]");
-                    return Do(() => Tap(Find(args[0], args.Length > 1 ? Number(args[1]) : (int?)null)));
+                    Need(args, 1, "tap ID [ROW [LIST]]");
+                    return Do(() => Tap(Find(args[0], args.Length > 1 ? Number(args[1]) : (int?)null, args.Length > 2 ? args[2] : null)));
                 case "type":
                     Need(args, 1, "type ID TEXT");
                     var text = commandLine.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
@@ -116,6 +117,9 @@ namespace AndroidHost
                     return Do(() => Pick(args));
                 case "push":
                     return Do(() => Push(args));
+                case "notification":
+                    Need(args, 1, "notification N");
+                    return Do(() => TapNotification(Number(args[0])));
                 case "token":
                     return Do(() =>
                     {
@@ -204,14 +208,15 @@ namespace AndroidHost
             return ids.TryGetValue(name, out var id) ? id : throw new CommandException("no id " + name + " in Resource.Id");
         }
 
-        // The shown view with this id; with row, the one in that row of the first list holding one.
-        View Find(string name, int? row)
+        // The shown view with this id; with row, the one in that row of the first list (or of the named list) holding one.
+        View Find(string name, int? row, string listName = null)
         {
             var id = IdOf(name);
             var root = Current?.ContentView ?? throw new CommandException("no activity is shown");
             if (row == null)
                 return Shown(root).FirstOrDefault(v => v.Id == id) ?? throw new CommandException("no view " + name + " is shown");
-            foreach (var list in Shown(root).Where(IsList).Cast<ViewGroup>())
+            var listId = listName == null ? (int?)null : IdOf(listName);
+            foreach (var list in Shown(root).Where(v => IsList(v) && (listId == null || v.Id == listId)).Cast<ViewGroup>())
             {
                 var match = row < list.ChildCount ? Shown(list.GetChildAt(row.Value)).FirstOrDefault(v => v.Id == id) : null;
                 if (match != null)
@@ -335,6 +340,16 @@ namespace AndroidHost
                     throw new CommandException("usage: push KEY=VALUE...");
             }
             Create<FirebaseMessagingService>().OnMessageReceived(new RemoteMessage("host", data));
+        }
+
+        // Like a tap in the status bar: the content intent is sent, and an auto-cancel notification goes away.
+        static void TapNotification(int id)
+        {
+            if (!NotificationManagerCompat.Active.TryGetValue(id, out var notification))
+                throw new CommandException("no notification " + id + " is shown");
+            if ((notification.Flags & NotificationFlags.AutoCancel) != 0)
+                NotificationManagerCompat.From(Application.Context).Cancel(id);
+            notification.ContentIntent?.Send();
         }
 
         void Back()
