@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using AndroidHost;
 using Microsoft.AspNetCore.Builder;
@@ -11,17 +12,18 @@ using Xunit;
 namespace SybeZa.Tests
 {
     /// <summary>
-    /// A fresh school API stand-in on a free port and a fresh device (host) pointed at it, per test.
+    /// A fresh school API stand-in on a free port over a fresh copy of the seed, and a fresh device (host) pointed at it, per test.
     /// </summary>
     public abstract class AppTest : IDisposable
     {
-        protected readonly WebApplication Api;
+        protected WebApplication Api;
         protected readonly string ApiUrl;
+        protected readonly string DataDir = Directory.CreateTempSubdirectory("SchoolApi").FullName;
         protected readonly Host Host;
 
         protected AppTest()
         {
-            Api = SchoolApiServer.Start("http://127.0.0.1:0");
+            Api = SchoolApiServer.Start("http://127.0.0.1:0", DataDir);
             ApiUrl = Api.Urls.First() + "/";
             Host = new Host(ApiUrl);
         }
@@ -48,9 +50,26 @@ namespace SybeZa.Tests
             return Run("choose lstStudentlist " + child);
         }
 
+        /// <summary>The school as the API answers it, changed and served again at the same address.</summary>
+        protected void ChangeSchool(Action<SchoolData> change)
+        {
+            Api.StopAsync().Wait();
+            var data = SchoolData.Open(DataDir);
+            change(data);
+            data.Save();
+            Api = SchoolApiServer.Start(ApiUrl.TrimEnd('/'), DataDir);
+        }
+
+        /// <summary>Removes a file that the school's data names from the server.</summary>
+        protected void DeleteServedFile(string name)
+        {
+            File.Delete(Path.Combine(DataDir, "files", name));
+        }
+
         public void Dispose()
         {
             Api.StopAsync().Wait();
+            Directory.Delete(DataDir, true);
         }
     }
 }

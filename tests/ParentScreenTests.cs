@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Net.Http;
 using System.Text.RegularExpressions;
@@ -18,6 +19,31 @@ namespace SybeZa.Tests
             Assert.Contains("TextView textMonthandYear \"" + today.ToString("MMM - yyyy") + "\"", screen);
             Assert.Contains("chart: P 4 #FF006400, A 1 #FFFF0000, NA " + (DateTime.DaysInMonth(today.Year, today.Month) - 5) + " #FFD3D3D3", screen);
             Assert.Contains(today.ToString("yyyy-MM") + "-04 #FFFF0000, " + today.ToString("yyyy-MM") + "-05 #FF006400, " + today.ToString("yyyy-MM") + "-06 #FFD3D3D3", screen);
+        }
+
+        [Fact]
+        public void AttendanceWorksWhateverTheDevicesLanguageAndTimeZone()
+        {
+            ParentHome();
+            var month = DateTime.Now.ToString("yyyy-MM");
+            var language = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
+            Environment.SetEnvironmentVariable("TZ", "America/New_York");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                var screen = Run("tap btnAttendance");
+                Assert.Contains("chart: P 4 #FF006400, A 1 #FFFF0000", screen);
+                Assert.Contains(month + "-01 #FF006400, " + month + "-02", screen);
+                Assert.Contains(month + "-04 #FFFF0000, " + month + "-05 #FF006400", screen);
+                Assert.Contains(", A 3 #FFFF0000, NA ", Run("swipe compactcalendar_view prev"));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = language;
+                Environment.SetEnvironmentVariable("TZ", null);
+                TimeZoneInfo.ClearCachedData();
+            }
         }
 
         [Fact]
@@ -41,6 +67,18 @@ namespace SybeZa.Tests
 
             // A month with no record at all empties the chart.
             Assert.EndsWith("chart:", Run("swipe compactcalendar_view prev"));
+        }
+
+        [Fact]
+        public void SwipingLoadsOtherMonthsWhenThisMonthHasNoRecord()
+        {
+            ChangeSchool(school => school.Attendance.RemoveAll(a => a.StudentId == 1 && a.Month == DateTime.Today.ToString("yyyy-MM")));
+            ParentHome();
+            Assert.EndsWith("chart:", Run("tap btnAttendance"));
+            var previous = DateTime.Now.AddMonths(-1);
+            var screen = Run("swipe compactcalendar_view prev");
+            Assert.Contains("TextView textMonthandYear \"" + previous.ToString("MMM - yyyy") + "\"", screen);
+            Assert.Contains(", A 3 #FFFF0000, NA ", screen);
         }
 
         [Fact]
@@ -89,6 +127,48 @@ namespace SybeZa.Tests
         }
 
         [Fact]
+        public void AFailedDownloadIsReportedAndTheScreenStays()
+        {
+            ParentHome(1);
+            DeleteServedFile("UploadCircular/fees.pdf");
+            DeleteServedFile("UploadNotice/ptm.pdf");
+            DeleteServedFile("UploadHomework/experiment.mp4");
+            foreach (var (tile, icon) in new[] { ("btnCircular", "imgdownload 2"), ("btnNotice", "imgDownload 0"), ("btnHomework", "imgDownload 1") })
+            {
+                var screen = Run("tap " + tile, "tap " + icon);
+                Assert.Contains("toast: Sorry File Not Available", screen);
+                Assert.DoesNotContain("progressBar1", screen);
+                Assert.DoesNotContain("opened in a viewer", screen);
+                Assert.DoesNotContain("VideoviewActivity", screen);
+                Run("back");
+            }
+        }
+
+        [Fact]
+        public void ParentScreensReportALostConnection()
+        {
+            ParentHome();
+            Api.StopAsync().Wait();
+            var notices = Run("tap btnNotice");
+            Assert.StartsWith("InformationListActivity", notices);
+            Assert.Contains("toast: ", notices);
+            Assert.StartsWith("ParenthomeActiity", Run("tap back_event"));
+            Assert.Contains("toast: ", Run("tap btnCircular"));
+            Assert.StartsWith("ParenthomeActiity", Run("tap imgback"));
+            var calendar = Run("tap btnEventCalendar");
+            Assert.StartsWith("EventcalendarActivity", calendar);
+            Assert.Contains("toast: ", calendar);
+        }
+
+        [Fact]
+        public void ACircularDocumentWithoutAFileTypeIsListed()
+        {
+            ChangeSchool(school => school.Circulars.Find(c => c.ACircularId == 3).File = "UploadCircular/picnic");
+            ParentHome();
+            Assert.Contains("Class 5-A picnic consent form", Run("tap btnCircular"));
+        }
+
+        [Fact]
         public void EventCalendarShowsEachMonthsEvents()
         {
             ParentHome();
@@ -98,6 +178,13 @@ namespace SybeZa.Tests
             Assert.Contains("ListView eventcalendarListview (2 rows)", december);
             Assert.Contains("TextView txt_title \"Annual Day\"", december);
             Assert.Contains("TextView txt_title \"Christmas Party\"", december);
+
+            // A school year whose months leave out this one opens on its first month.
+            Run("back");
+            ChangeSchool(school => school.Months.RemoveAll(m => m.MonthId == DateTime.Now.Month));
+            var firstMonth = Run("tap btnEventCalendar");
+            Assert.Contains("ViewPager viewPager page 0 of 11", firstMonth);
+            Assert.DoesNotContain("toast:", firstMonth);
         }
 
         [Fact]

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Builder;
 using Xunit;
 
 namespace SybeZa.Tests
@@ -49,10 +51,36 @@ namespace SybeZa.Tests
             Assert.Contains("toast: Success", grid);
             Assert.Matches("\\[1\\]\\s+ImageView imageView_event image http://\\S+/UploadGallery/\\S+relay.png", grid);
 
+            // Back closes the delete dialog, and the next tap opens it again.
+            Assert.DoesNotContain("dialog:", Run("choose gridview 1", "back"));
             grid = Run("choose gridview 1", "dialog YES");
             Assert.Contains("(1 rows)", grid);
             Assert.DoesNotContain("relay.png", grid);
+
+            // A server that answers the upload with an error status is not a success.
+            Api.StopAsync().Wait();
+            var busy = WebApplication.Create();
+            busy.Urls.Add(ApiUrl.TrimEnd('/'));
+            busy.Run(c => { c.Response.StatusCode = 503; return Task.CompletedTask; });
+            busy.StartAsync().Wait();
+            grid = Run("tap fabCreateEvent", "dialog Choose from Library", "pick " + Photos("long-jump.png")[0]);
+            busy.StopAsync().Wait();
+            Assert.Contains("toast: Upload failed: Service Unavailable", grid);
+            Assert.DoesNotContain("toast: Success", grid);
             Assert.StartsWith("EventTeacherActivity", Run("tap backbtn"));
+        }
+
+        [Fact]
+        public void TeacherScreensReportALostConnection()
+        {
+            TeacherOpens("btnEvents");
+            Api.StopAsync().Wait();
+            var photos = Run("tap txtEventName 1");
+            Assert.StartsWith("UploadEventPhotoActivity", photos);
+            Assert.Contains("toast: ", photos);
+            var notices = Run("back", "back", "tap btnClassNotice");
+            Assert.StartsWith("TeacherNoticeListActivity", notices);
+            Assert.Contains("toast: ", notices);
         }
 
         [Fact]
@@ -121,6 +149,11 @@ namespace SybeZa.Tests
             Assert.Contains("txt_remark \"Medical certificate attached.\"", details);
             Assert.Contains("imgPreview @drawable/the_pdf_icon", details);
             Assert.Matches("opened in a viewer: \\S+/certificate.pdf \\(application/pdf\\)", Run("tap imgPreview"));
+
+            DeleteServedFile("UploadLeave/certificate.pdf");
+            var failed = Run("tap imgPreview");
+            Assert.Contains("toast: Error The remote server returned an error: (404) Not Found.", failed);
+            Assert.DoesNotContain("opened in a viewer", failed);
             Assert.StartsWith("EMPLeaveActivity", Run("tap break_back"));
         }
 

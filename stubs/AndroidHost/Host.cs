@@ -357,7 +357,7 @@ namespace AndroidHost
             var dialog = Dialog.Showing.LastOrDefault();
             if (dialog != null && dialog.Context == Current)
             {
-                dialog.Dismiss();
+                dialog.Cancel();
                 return;
             }
             if (ActivityThread.PendingRequest != null)

@@ -69,8 +69,8 @@ namespace SybeZa.Android.AdpterComponant
                 string fileName = pathString1[pathString1.Length - 1];
                 var documentsPath = Path.Combine(global::Android.OS.Environment.GetExternalStoragePublicDirectory(global::Android.OS.Environment.DirectoryDownloads).Path, fileName);
 
-                // LastIndexOf returns -1 for a name with no dot, and Substring(-1) then throws.
-                var filetype1 = documentsPath.Substring(documentsPath.LastIndexOf("."));
+                // A name with no dot has an empty type.
+                var filetype1 = Path.GetExtension(documentsPath);
                 // Anything that is not .pdf in either of these two casings is treated as a video.
                 if (filetype1 == ".pdf" || filetype1 == ".PDF")
                 {
@@ -171,7 +171,7 @@ namespace SybeZa.Android.AdpterComponant
                 string[] pathString1 = url.Split("/");
                 string fileName = pathString1[pathString1.Length - 1];
                 documentsPath = Path.Combine(global::Android.OS.Environment.GetExternalStoragePublicDirectory(global::Android.OS.Environment.DirectoryDownloads).Path, fileName);
-                filetype = documentsPath.Substring(documentsPath.LastIndexOf("."));
+                filetype = Path.GetExtension(documentsPath);
                 if (File.Exists(documentsPath))
                 {
                     if (filetype == ".pdf" || filetype == ".PDF")
@@ -183,10 +183,9 @@ namespace SybeZa.Android.AdpterComponant
                         var Uri = FileProvider.GetUriForFile(context, context.PackageName + ".provider", file);
                         intent.SetDataAndType(Uri, "application/pdf");
                         intent.SetFlags(ActivityFlags.NoHistory);
-                        // SetFlags replaces the flags rather than adding to them, so only
-                        // GrantReadUriPermission stays set; the receiving app needs it to read the
-                        // content URI.
-                        intent.SetFlags(ActivityFlags.GrantReadUriPermission);
+                        // AddFlags keeps NoHistory; the receiving app needs GrantReadUriPermission
+                        // to read the content URI.
+                        intent.AddFlags(ActivityFlags.GrantReadUriPermission);
                         Intent chooser = Intent.CreateChooser(intent, "Open File");
                         context.StartActivity(chooser);
                         progressBar.Visibility = ViewStates.Gone;
@@ -207,8 +206,14 @@ namespace SybeZa.Android.AdpterComponant
                     System.Net.WebClient webClient = new System.Net.WebClient();
                     webClient.DownloadDataCompleted += (s, e) =>
                     {
-                        // e.Result throws if the download failed or was cancelled, and this
-                        // handler has no try/catch.
+                        webClient.Dispose();
+                        // A failed download is reported by the download task that runs beside
+                        // this one; here the progress bar is only hidden.
+                        if (e.Error != null)
+                        {
+                            progressBar.Visibility = ViewStates.Gone;
+                            return;
+                        }
                         var bytes = e.Result; // get the downloaded data
 
                         // The full body is held in memory and then written in one call,
@@ -221,7 +226,7 @@ namespace SybeZa.Android.AdpterComponant
                             var Uri = FileProvider.GetUriForFile(context, context.PackageName + ".provider", file);
                             intent.SetDataAndType(Uri, "application/pdf");
                             intent.SetFlags(ActivityFlags.NoHistory);
-                            intent.SetFlags(ActivityFlags.GrantReadUriPermission);
+                            intent.AddFlags(ActivityFlags.GrantReadUriPermission);
                             Intent chooser = Intent.CreateChooser(intent, "Open File");
                             context.StartActivity(chooser);
                         }

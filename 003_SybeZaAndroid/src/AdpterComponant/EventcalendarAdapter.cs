@@ -46,13 +46,22 @@ namespace SybeZa.Android.AdpterComponant
 
         public async Task<IList<EventCalendar>> getEventData(string MonthId, View view)
         {
-            EventCalendarDetailModel obj = await objserv.GetEventCalendar(AppSession.ApiUrl,
-                AppSession.TenantBoardId.ToString(), "2", MonthId);
-            if (obj.EventCalendar.Any())
+            try
             {
-                view.FindViewById<ListView>(Resource.Id.eventcalendarListview).Adapter = new eventcalendarlistviewAdapter(context, obj.EventCalendar.ToList());
+                EventCalendarDetailModel obj = await objserv.GetEventCalendar(AppSession.ApiUrl,
+                    AppSession.TenantBoardId.ToString(), "2", MonthId);
+                if (obj.EventCalendar.Any())
+                {
+                    view.FindViewById<ListView>(Resource.Id.eventcalendarListview).Adapter = new eventcalendarlistviewAdapter(context, obj.EventCalendar.ToList());
+                }
+                return obj.EventCalendar.ToList();
             }
-            return obj.EventCalendar.ToList();
+            catch (System.Exception ex)
+            {
+                // Nothing awaits this task, so a failed call is reported here.
+                ToastNotification.TostMessage(ex.Message);
+                return new List<EventCalendar>();
+            }
         }
 
         public override ICharSequence GetPageTitleFormatted(int position)

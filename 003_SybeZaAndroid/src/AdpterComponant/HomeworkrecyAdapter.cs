@@ -55,6 +55,7 @@ namespace SybeZa.Android.AdpterComponant
                     {
                         vh.imgDownload.SetImageResource(Resource.Drawable.play);
                     }
+                    vh.Image.Visibility = ViewStates.Gone;
                     vh.imgDownload.Visibility = ViewStates.Visible;
                     ImageView imageview = vh.imgDownload;
                     if (!vh.imgDownload.HasOnClickListeners)
@@ -64,6 +65,7 @@ namespace SybeZa.Android.AdpterComponant
                 }
                 else
                 {
+                    vh.imgDownload.Visibility = ViewStates.Gone;
                     vh.Image.Visibility = ViewStates.Visible;
                     Picasso.With(context).Load("http://" + item.Homework_photos).Fit().Placeholder(Resource.Drawable.no_image_placeholder).Into(vh.Image);
                     ImageView imageview = vh.Image;
@@ -137,7 +139,7 @@ namespace SybeZa.Android.AdpterComponant
                     global::Android.Net.Uri uri = global::Android.Support.V4.Content.FileProvider.GetUriForFile(context, context.PackageName + ".provider", file1);
                     intent.SetDataAndType(uri, "application/pdf");
                     intent.SetFlags(ActivityFlags.NoHistory);
-                    intent.SetFlags(ActivityFlags.GrantReadUriPermission);
+                    intent.AddFlags(ActivityFlags.GrantReadUriPermission);
                     Intent intent2 = Intent.CreateChooser(intent, "Open File");
                     context.StartActivity(intent2);
                     progressBar.Visibility = ViewStates.Gone;
@@ -154,6 +156,14 @@ namespace SybeZa.Android.AdpterComponant
                 WebClient client = new WebClient();
                 client.DownloadDataCompleted += (s, e) =>
                 {
+                    client.Dispose();
+                    // A failed download is reported by the download task that runs beside this
+                    // one; here the progress bar is only hidden.
+                    if (e.Error != null)
+                    {
+                        progressBar.Visibility = ViewStates.Gone;
+                        return;
+                    }
                     var bytes = e.Result;
                     File.WriteAllBytes(documentsPath, bytes);
                     if (filetype == ".pdf" || filetype == ".PDF")
@@ -163,7 +173,7 @@ namespace SybeZa.Android.AdpterComponant
                         global::Android.Net.Uri uri = global::Android.Support.V4.Content.FileProvider.GetUriForFile(context, context.PackageName + ".provider", file1);
                         intent.SetDataAndType(uri, "application/pdf");
                         intent.SetFlags(ActivityFlags.NoHistory);
-                        intent.SetFlags(ActivityFlags.GrantReadUriPermission);
+                        intent.AddFlags(ActivityFlags.GrantReadUriPermission);
                         Intent intent2 = Intent.CreateChooser(intent, "Open File");
                         context.StartActivity(intent2);
                     }

@@ -118,6 +118,12 @@ namespace SybeZa.Android.AdpterComponant
             var webClient = new WebClient();
             webClient.DownloadDataCompleted += (s, e) =>
             {
+                webClient.Dispose();
+                if (e.Error != null)
+                {
+                    ToastNotification.TostMessage("Sorry File Not Available");
+                    return;
+                }
                 var bytes = e.Result;
                 string extension = url;
                 string[] array = extension.Split("/");
@@ -130,7 +136,7 @@ namespace SybeZa.Android.AdpterComponant
                 global::Android.Net.Uri photoURI = FileProvider.GetUriForFile(context, context.PackageName + ".provider", file);
                 intent.SetDataAndType(photoURI, "application/pdf");
                 intent.SetFlags(ActivityFlags.NoHistory);
-                intent.SetFlags(ActivityFlags.GrantReadUriPermission);
+                intent.AddFlags(ActivityFlags.GrantReadUriPermission);
 
                 Intent chooser = Intent.CreateChooser(intent, "Open File");
                 context.StartActivity(chooser);

@@ -84,7 +84,14 @@ namespace SybeZa.Android.AdpterComponant
                 var progress = new Progress<DownloadBytesProgress>();
                 progress.ProgressChanged += (s, args) => { progressBar.Progress = (int)(100 * args.PercentComplete); };
                 DownloadFile("http://" + url, progressBar);
-                await DownloadHelper.CreateDownloadTask("http://" + url, context, progress);
+                try
+                {
+                    await DownloadHelper.CreateDownloadTask("http://" + url, context, progress);
+                }
+                catch (Exception)
+                {
+                    ToastNotification.TostMessage("Sorry File Not Available");
+                }
             }
             else
             {
@@ -97,6 +104,14 @@ namespace SybeZa.Android.AdpterComponant
             WebClient client = new WebClient();
             client.DownloadDataCompleted += (s, e) =>
             {
+                client.Dispose();
+                // A failed download is reported by the download task that runs beside this one;
+                // here the progress bar is only hidden.
+                if (e.Error != null)
+                {
+                    progressBar.Visibility = ViewStates.Gone;
+                    return;
+                }
                 var bytes = e.Result;
                 string[] a = url.Split("/");
                 string p = a[a.Length - 1];
@@ -107,7 +122,7 @@ namespace SybeZa.Android.AdpterComponant
                 global::Android.Net.Uri uri = global::Android.Support.V4.Content.FileProvider.GetUriForFile(context, context.PackageName + ".provider", file1);
                 intent.SetDataAndType(uri, "application/pdf");
                 intent.SetFlags(ActivityFlags.NoHistory);
-                intent.SetFlags(ActivityFlags.GrantReadUriPermission);
+                intent.AddFlags(ActivityFlags.GrantReadUriPermission);
                 Intent intent2 = Intent.CreateChooser(intent, "Open File");
                 context.StartActivity(intent2);
                 progressBar.Visibility = ViewStates.Gone;

@@ -61,10 +61,9 @@ namespace SybeZa.Android.ParentActivity
                 // what the web service expects as MonthId.
                 var currDate = GetDate();
                 var monthId = "";
-                // The "MMM" pattern uses the device's default locale, so these English comparisons
-                // only match where that locale gives English month names; otherwise monthId stays
-                // empty.
-                var monthNumber = new Java.Text.SimpleDateFormat("MMM").Format(currDate.Time);
+                // The "MMM" pattern is read in US English, so these comparisons match whatever the
+                // device's locale.
+                var monthNumber = new Java.Text.SimpleDateFormat("MMM", Java.Util.Locale.Us).Format(currDate.Time);
                 if (monthNumber == "Jan")
                 {
                     monthId = "1";
@@ -121,6 +120,7 @@ namespace SybeZa.Android.ParentActivity
 
                 var back = this.FindViewById<ImageView>(Resource.Id.imgback);
                 back.Click += Back_event_Click;
+                this.FindViewById<CompactCalendarView>(Resource.Id.compactcalendar_view).SetListener(this);
 
                 pieChart = FindViewById<PieChart>(Resource.Id.pieChart1);
                 pieChart.RotationEnabled = true;
@@ -177,6 +177,8 @@ namespace SybeZa.Android.ParentActivity
             var oldValue = new Java.Text.SimpleDateFormat("MMM").Format(p0.Time);
             var year = new Java.Text.SimpleDateFormat("yyyy").Format(p0.Time);
             this.FindViewById<TextView>(Resource.Id.textMonthandYear).Text = oldValue + " - " + year;
+            // The month is matched by its US English name, whatever the device's locale.
+            oldValue = new Java.Text.SimpleDateFormat("MMM", Java.Util.Locale.Us).Format(p0.Time);
             var monthId = "";
             if (oldValue == "Jan")
             {
@@ -292,9 +294,9 @@ namespace SybeZa.Android.ParentActivity
                     // "7" give "2023-3-7".
                     DateTime mDate = DateTime.Parse(date);
                     var propValue = pi.GetValue(attendence);
-                    // Event times are milliseconds since 1970, taken from midnight of the day as
-                    // an unspecified DateTime, with no time zone conversion.
-                    var timestamp = (long)(mDate - new DateTime(1970, 1, 1)).TotalMilliseconds;
+                    // Event times are milliseconds since 1970, taken from midnight of the day in
+                    // the device's time zone, as the calendar reads them.
+                    var timestamp = new DateTimeOffset(mDate).ToUnixTimeMilliseconds();
                     // A value of 1 counts as present and 0 as absent; anything else, including
                     // null, counts as not recorded.
                     if (Convert.ToInt32(propValue) == 1)
@@ -326,8 +328,8 @@ namespace SybeZa.Android.ParentActivity
             var oldValue = new Java.Text.SimpleDateFormat("MMM").Format(currDate.Time);
             var years = new Java.Text.SimpleDateFormat("yyyy").Format(currDate.Time);
             this.FindViewById<TextView>(Resource.Id.textMonthandYear).Text = oldValue + " - " + years;
-            // Moves the calendar to the month that was loaded; the listener is set here, so month
-            // scrolling only fires after a first successful load with data.
+            // Moves the calendar to the month that was loaded; the listener is also set in OnCreate,
+            // so month scrolling works after a first load without data.
             compactCalender.SetCurrentDate(currDate);
             compactCalender.SetListener(this);
 

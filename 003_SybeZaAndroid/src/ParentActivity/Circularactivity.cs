@@ -34,18 +34,25 @@ namespace SybeZa.Android.ParentActivity
             this.FindViewById<TextView>(Resource.Id.txtHeader).Text = headertitle;
             this.FindViewById<ImageView>(Resource.Id.imgProfilePic).SetImageBitmap(AndroidStorage.profilePicture);
             this.FindViewById<TextView>(Resource.Id.txtUserName).Text = AppSession.NameDisplayLabel;
-            var createCircular = await serObj.GetStudentCircular(AppSession.ApiUrl, AppSession.StudentId.ToString(),AppSession.AcademicYearId.ToString());
-            var circularlst = createCircular;
-            RecyclerView mRecyclerView = FindViewById<RecyclerView>(Resource.Id.recycler_view);
-            mLayoutManager = new LinearLayoutManager(this);
-            mRecyclerView.SetLayoutManager(mLayoutManager);
-            // The adapter is set only after the await, so the list stays empty until the service
-            // replies.
-            mAdapter = new CircularAdapter(this, circularlst.CircularList.ToList());
-            // This method should be called after a data loading
-            mRecyclerView.SetAdapter(mAdapter);
            var back= this.FindViewById<ImageView>(Resource.Id.imgback);
             back.Click += Back_event_Click;
+            try
+            {
+                var createCircular = await serObj.GetStudentCircular(AppSession.ApiUrl, AppSession.StudentId.ToString(),AppSession.AcademicYearId.ToString());
+                var circularlst = createCircular;
+                RecyclerView mRecyclerView = FindViewById<RecyclerView>(Resource.Id.recycler_view);
+                mLayoutManager = new LinearLayoutManager(this);
+                mRecyclerView.SetLayoutManager(mLayoutManager);
+                // The adapter is set only after the await, so the list stays empty until the service
+                // replies.
+                mAdapter = new CircularAdapter(this, circularlst.CircularList.ToList());
+                // This method should be called after a data loading
+                mRecyclerView.SetAdapter(mAdapter);
+            }
+            catch (Exception ex)
+            {
+                ToastNotification.TostMessage(ex.Message);
+            }
         }
         private void Back_event_Click(object sender, EventArgs e)
         {

@@ -34,13 +34,20 @@ namespace SybeZa.Android.ParentActivity
             this.FindViewById<TextView>(Resource.Id.txtClassandSection).Visibility = global::Android.Views.ViewStates.Visible;
             var back = this.FindViewById<ImageView>(Resource.Id.imgback);
             back.Click += Back_event_Click;
-            var monthlst = await serObj.GetMonth(AppSession.ApiUrl);
-            var resultmonth = monthlst;
-            var pager = FindViewById<ViewPager>(Resource.Id.viewPager);
-            pager.Adapter = new EventcalendarAdapter(this, resultmonth.MonthMaster.ToList());
-            // Sequence is 1-based, hence the minus one; with the current month at Sequence 3 it
-            // opens page 2. FirstOrDefault gives null if no entry matches the current month.
-            pager.CurrentItem = resultmonth.MonthMaster.Any() ? resultmonth.MonthMaster.Where(c => c.MonthId == DateTime.Now.Month).FirstOrDefault().Sequence - 1 : 0;
+            try
+            {
+                var monthlst = await serObj.GetMonth(AppSession.ApiUrl);
+                var resultmonth = monthlst;
+                var pager = FindViewById<ViewPager>(Resource.Id.viewPager);
+                pager.Adapter = new EventcalendarAdapter(this, resultmonth.MonthMaster.ToList());
+                // Sequence is 1-based, hence the minus one; with the current month at Sequence 3 it
+                // opens page 2. A list without the current month opens on its first page.
+                pager.CurrentItem = resultmonth.MonthMaster.Any() ? resultmonth.MonthMaster.Where(c => c.MonthId == DateTime.Now.Month).FirstOrDefault()?.Sequence - 1 ?? 0 : 0;
+            }
+            catch (Exception ex)
+            {
+                ToastNotification.TostMessage(ex.Message);
+            }
         }
         private void Back_event_Click(object sender, EventArgs e)
         {

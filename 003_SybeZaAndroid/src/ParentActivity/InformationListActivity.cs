@@ -21,7 +21,7 @@ namespace SybeZa.Android.ParentActivity
         NoticeListRecAdapter mAdapter;
         /// <summary>
         /// Async void OnCreate: the header shows first and the notices fill in later; a failed call
-        /// is not caught here.
+        /// shows as a toast.
         /// </summary>
         protected override async void OnCreate(Bundle savedInstanceState)
         {
@@ -36,22 +36,28 @@ namespace SybeZa.Android.ParentActivity
             imageuser.SetImageBitmap(AndroidStorage.profilePicture);
             var studentname = FindViewById<TextView>(Resource.Id.stud_name);
             studentname.Text = AppSession.NameDisplayLabel;
-            // Notices are fetched per student and academic year, while homework is fetched per
-            // class section.
-            var noticedetail = await serObj.getStudentNoticeList(AppSession.ApiUrl,
-                AppSession.StudentId.ToString(), AppSession.AcademicYearId.ToString());
-            var listnotice = noticedetail;
-
-            RecyclerView mRecyclerview = FindViewById<RecyclerView>(Resource.Id.noticelist_recerview);
-            mLayoutManager = new LinearLayoutManager(this);
-            mRecyclerview.SetLayoutManager(mLayoutManager);
-            // NoticeSMS is turned into a list so the adapter gets its own list.
-            mAdapter = new NoticeListRecAdapter(this, listnotice.NoticeSMS.ToList());
-            mRecyclerview.SetAdapter(mAdapter);
-            // The back handler is attached only after the await, so it does nothing while the
-            // notices load or if the load fails.
+            // The back handler is attached before the await, so it works while the notices load.
             var back = FindViewById<ImageView>(Resource.Id.back_event);
             back.Click += Back_event_Click;
+            try
+            {
+                // Notices are fetched per student and academic year, while homework is fetched per
+                // class section.
+                var noticedetail = await serObj.getStudentNoticeList(AppSession.ApiUrl,
+                    AppSession.StudentId.ToString(), AppSession.AcademicYearId.ToString());
+                var listnotice = noticedetail;
+
+                RecyclerView mRecyclerview = FindViewById<RecyclerView>(Resource.Id.noticelist_recerview);
+                mLayoutManager = new LinearLayoutManager(this);
+                mRecyclerview.SetLayoutManager(mLayoutManager);
+                // NoticeSMS is turned into a list so the adapter gets its own list.
+                mAdapter = new NoticeListRecAdapter(this, listnotice.NoticeSMS.ToList());
+                mRecyclerview.SetAdapter(mAdapter);
+            }
+            catch (Exception ex)
+            {
+                ToastNotification.TostMessage(ex.Message);
+            }
         }
         /// <summary>
         /// Opens a new parent home screen and leaves this one on the back stack.

@@ -242,8 +242,15 @@ namespace SybeZa.Android.TeacherActivity
             WebClient webClient = new WebClient();
             webClient.DownloadDataCompleted += (s, e) =>
             {
-                // The completion handler runs after the download finishes, so it reads the bytes
-                // from the event result and writes them before building the view intent.
+                webClient.Dispose();
+                // The completion handler runs after the download finishes, so it reports a failed
+                // download, or reads the bytes from the event result and writes them before
+                // building the view intent.
+                if (e.Error != null)
+                {
+                    ToastNotification.TostMessage("Error " + e.Error.Message);
+                    return;
+                }
                 var bytes = e.Result;
                 string[] strlist = url.Split('/');
                 string filnam = strlist[strlist.Length - 1];
@@ -261,7 +268,7 @@ namespace SybeZa.Android.TeacherActivity
                 var fu = FileProvider.GetUriForFile(this, this.PackageName + ".provider", file);
                 intent.SetDataAndType(fu, "application/pdf");
                 intent.SetFlags(ActivityFlags.NoHistory);
-                intent.SetFlags(ActivityFlags.GrantReadUriPermission);
+                intent.AddFlags(ActivityFlags.GrantReadUriPermission);
                 Intent intentendproject = Intent.CreateChooser(intent, "Open File");
                 StartActivity(intentendproject);
             };

@@ -59,14 +59,21 @@ namespace SybeZa.Android.TeacherActivity
             DisplayLabel = new System.Collections.Generic.List<string>();
             ClassSectionId = new System.Collections.Generic.List<string>();
             spinnerClass = FindViewById<Spinner>(Resource.Id.spinnerclass);
-            TeacherClassModel JsonInfoDataList = await serObj.GetTeacherClassList(AppSession.ApiUrl, AppSession.UserId.ToString());
-
-            // An empty class list leaves the spinner empty, no selection event fires and no
-            // notices are loaded.
-            foreach (var dataitem in JsonInfoDataList.GET_TEACHER_CLASS)
+            try
             {
-                DisplayLabel.Add(dataitem.DisplayLabel);
-                ClassSectionId.Add(dataitem.ClassSectionId.ToString());
+                TeacherClassModel JsonInfoDataList = await serObj.GetTeacherClassList(AppSession.ApiUrl, AppSession.UserId.ToString());
+
+                // An empty class list leaves the spinner empty, no selection event fires and no
+                // notices are loaded; so does a failed call, after its toast.
+                foreach (var dataitem in JsonInfoDataList.GET_TEACHER_CLASS)
+                {
+                    DisplayLabel.Add(dataitem.DisplayLabel);
+                    ClassSectionId.Add(dataitem.ClassSectionId.ToString());
+                }
+            }
+            catch (Exception ex)
+            {
+                ToastNotification.TostMessage(ex.Message);
             }
 
             var adapterSpinner = new global::Android.Widget.ArrayAdapter<String>(this, Resource.Layout.spinner_item, DisplayLabel);

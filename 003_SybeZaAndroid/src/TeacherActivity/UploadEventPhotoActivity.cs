@@ -88,12 +88,19 @@ namespace SybeZa.Android.TeacherActivity
             spinnerClass = FindViewById<Spinner>(Resource.Id.spinnerclass);
             // Spinner wiring is attached only after the class list arrives, so ClassSection_Id is
             // set before any photo load or upload can use it.
-            TeacherClassModel JsonInfoDataList = await serObj.GetTeacherClassList(AppSession.ApiUrl, AppSession.UserId.ToString());
-
-            foreach (var dataitem in JsonInfoDataList.GET_TEACHER_CLASS)
+            try
             {
-                DisplayLabel.Add(dataitem.DisplayLabel);
-                ClassSectionId.Add(dataitem.ClassSectionId.ToString());
+                TeacherClassModel JsonInfoDataList = await serObj.GetTeacherClassList(AppSession.ApiUrl, AppSession.UserId.ToString());
+
+                foreach (var dataitem in JsonInfoDataList.GET_TEACHER_CLASS)
+                {
+                    DisplayLabel.Add(dataitem.DisplayLabel);
+                    ClassSectionId.Add(dataitem.ClassSectionId.ToString());
+                }
+            }
+            catch (Exception ex)
+            {
+                ToastNotification.TostMessage(ex.Message);
             }
 
             var adapterSpinner = new Android.Widget.ArrayAdapter<String>(this, Resource.Layout.spinner_item, DisplayLabel);
@@ -260,8 +267,9 @@ namespace SybeZa.Android.TeacherActivity
                 // Execute blocks, so it runs on a pool thread; the await brings the rest back to
                 // the UI context.
                 Response response = await System.Threading.Tasks.Task.Run(() => client.NewCall(request).Execute());
-                // Any completed response counts as success, whatever its HTTP status.
-                ToastNotification.TostMessage("Success");
+                // Only a success status counts as success; the response is closed once read.
+                ToastNotification.TostMessage(response.IsSuccessful ? "Success" : "Upload failed: " + response.Message());
+                response.Close();
                 GetEventPhoto();
                 progressbar.Visibility = Android.Views.ViewStates.Gone;
             }
@@ -415,18 +423,27 @@ namespace SybeZa.Android.TeacherActivity
                     isAlert = false;
                     return;
                 });
-                alert.Show();
+                // Back or a tap outside cancels the dialog, which frees the guard as CANCEL does.
+                alert.Show().CancelEvent += (c, ev) => isAlert = false;
                 isAlert = true;
             }
         }
 
         /// <summary>
-        /// Reloads the grid once the delete call returns, whatever its result.
+        /// Reloads the grid once the delete call returns, whatever its result; a failed call shows
+        /// as a toast.
         /// </summary>
         private async void deleteEventPhoto(int photoid)
         {
-            var dataList = await serObj.DeleteEventPhoto(AppSession.ApiUrl, photoid.ToString());
-            GetEventPhoto();
+            try
+            {
+                var dataList = await serObj.DeleteEventPhoto(AppSession.ApiUrl, photoid.ToString());
+                GetEventPhoto();
+            }
+            catch (Exception ex)
+            {
+                ToastNotification.TostMessage(ex.Message);
+            }
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for Android.App.Dialog and AlertDialog with its Builder (Mono.Android): the shown dialogs keep their
-// title, message, items and buttons; tapping an item or a button calls its handler and dismisses the dialog.
+// title, message, items and buttons; tapping an item or a button calls its handler and dismisses the dialog; back cancels it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -29,9 +29,18 @@ namespace Android.App
                 showing.Add(this);
         }
 
+        public event EventHandler CancelEvent;
+
         public void Dismiss()
         {
             showing.Remove(this);
+        }
+
+        // As back does: dismisses the dialog and tells the cancel handlers.
+        public void Cancel()
+        {
+            Dismiss();
+            CancelEvent?.Invoke(this, EventArgs.Empty);
         }
 
         internal static void DismissAll(Context owner = null)

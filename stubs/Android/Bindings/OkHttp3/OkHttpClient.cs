@@ -1,4 +1,5 @@
-// Stand-in for Square.OkHttp3.OkHttpClient, ICall and Response (OkHttp3 binding): a call is sent through .NET's HttpClient.
+// Stand-in for Square.OkHttp3.OkHttpClient, ICall and Response (OkHttp3 binding): a call is sent through .NET's HttpClient;
+// the response keeps the answer open until it is closed.
 using System.Net.Http;
 
 namespace Square.OkHttp3
@@ -26,8 +27,7 @@ namespace Square.OkHttp3
             public Response Execute()
             {
                 var message = new HttpRequestMessage(new HttpMethod(request.Method), request.Url) { Content = request.Body?.ToContent() };
-                using (client.Send(message))
-                    return new Response();
+                return new Response(client.Send(message));
             }
         }
     }
@@ -39,5 +39,23 @@ namespace Square.OkHttp3
 
     public sealed class Response : Java.Lang.Object
     {
+        readonly HttpResponseMessage message;
+
+        internal Response(HttpResponseMessage message)
+        {
+            this.message = message;
+        }
+
+        public bool IsSuccessful => message.IsSuccessStatusCode;
+
+        public string Message()
+        {
+            return message.ReasonPhrase;
+        }
+
+        public void Close()
+        {
+            message.Dispose();
+        }
     }
 }

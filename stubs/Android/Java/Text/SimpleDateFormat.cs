@@ -1,4 +1,5 @@
-// Stand-in for Java.Text.SimpleDateFormat (Mono.Android): formats milliseconds since 1970 in the local time zone with English names.
+// Stand-in for Java.Text.SimpleDateFormat (Mono.Android): formats milliseconds since 1970 in the local time zone, with the names
+// of the given locale or else of the device's (the current culture).
 using System.Globalization;
 using System.Text;
 
@@ -7,16 +8,23 @@ namespace Java.Text
     public class SimpleDateFormat : Java.Lang.Object
     {
         readonly string pattern;
+        readonly CultureInfo culture;
 
         public SimpleDateFormat(string pattern)
+            : this(pattern, new Java.Util.Locale(CultureInfo.CurrentCulture))
+        {
+        }
+
+        public SimpleDateFormat(string pattern, Java.Util.Locale locale)
         {
             this.pattern = pattern;
+            culture = locale.Culture;
         }
 
         public string Format(long millis)
         {
             var time = System.DateTimeOffset.FromUnixTimeMilliseconds(millis).ToLocalTime().DateTime;
-            return time.ToString(ToDotNet(pattern), CultureInfo.InvariantCulture);
+            return time.ToString(ToDotNet(pattern), culture);
         }
 
         static string ToDotNet(string javaPattern)
