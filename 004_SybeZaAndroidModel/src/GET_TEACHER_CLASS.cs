@@ -19,7 +19,7 @@ namespace SybeZa.Android.Model
         /// <summary>
         /// Returns the selection state set through setChecked; it is false until that is called.
         /// </summary>
-        public bool IsChecked1()
+        public bool IsChecked()
         {
             return isChecked;
         }

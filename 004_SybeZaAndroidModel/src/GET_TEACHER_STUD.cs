@@ -20,7 +20,7 @@ namespace SybeZa.Android.Model
         /// <summary>
         /// Reads the flag that setChecked writes; it starts out false.
         /// </summary>
-        public bool IsChecked1()
+        public bool IsChecked()
         {
             return isChecked;
         }

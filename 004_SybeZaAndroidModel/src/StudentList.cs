@@ -30,7 +30,7 @@ namespace SybeZa.Android.Model
         /// <summary>
         /// Returns the flag stored by setChecked, which is false by default.
         /// </summary>
-        public bool IsChecked1()
+        public bool IsChecked()
         {
             return isChecked;
         }

@@ -67,7 +67,7 @@ namespace SybeZa.Android.TeacherActivity
                 var attendance = mAdapter.GetListofStudent().Select(s => new BaseClass
                 {
                     userID = s.StudentId,
-                    attendance = s.IsChecked1() ? 1 : 0,
+                    attendance = s.IsChecked() ? 1 : 0,
                     ClassSectionId = Convert.ToInt32(ClassSection_Id)
                 }).ToList();
                 bool saved = await serObj.SubmitAttendance(AppSession.ApiUrl, attendance);

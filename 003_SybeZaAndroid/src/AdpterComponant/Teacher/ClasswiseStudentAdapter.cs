@@ -65,11 +65,11 @@ namespace SybeZa.Android.AdpterComponant.Teacher
             // fires it and writes that state back to the item and the map.
             viewholder.checkbox_attendance.SetOnCheckedChangeListener(new MyListener(map, position, list));
 
-            // Both branches do the same thing: the item's own IsChecked1 value sets the checkbox,
+            // Both branches do the same thing: the item's own IsChecked value sets the checkbox,
             // whatever is in map.
             if (map != null && map.ContainsKey(position))
             {
-                if (list[position].IsChecked1())
+                if (list[position].IsChecked())
                 {
                     viewholder.checkbox_attendance.Checked = true;
                 }
@@ -80,7 +80,7 @@ namespace SybeZa.Android.AdpterComponant.Teacher
             }
             else
             {
-                if (list[position].IsChecked1())
+                if (list[position].IsChecked())
                 {
                     viewholder.checkbox_attendance.Checked = true;
                 }

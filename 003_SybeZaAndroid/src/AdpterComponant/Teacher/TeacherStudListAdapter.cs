@@ -67,7 +67,7 @@ namespace SybeZa.Android.AdpterComponant.Teacher
             // checked flag, not the map.
             if (map != null && map.ContainsKey(position))
             {
-                if (list[position].IsChecked1() == true)
+                if (list[position].IsChecked() == true)
                 {
                     VH.checkbox_attendance.Checked = true;
                 }
@@ -78,7 +78,7 @@ namespace SybeZa.Android.AdpterComponant.Teacher
             }
             else
             {
-                if (list[position].IsChecked1() == true)
+                if (list[position].IsChecked() == true)
                 {
                     VH.checkbox_attendance.Checked = true;
                 }
