@@ -111,7 +111,7 @@ namespace SybeZa.Android
             var dbConn = new SQLiteHelper();
             foreach (var login in dbConn.Query<UserLogin>(SQLiteHelper.DbPath, Constant.GetUserLoginDetails))
             {
-                dbConn.Execute(SQLiteHelper.DbPath, Constant.UpdateUnreadLogin, login.UserName, login.Password);
+                dbConn.Execute(SQLiteHelper.DbPath, Constant.UpdateUserLogout, login.UserName, login.Password);
             }
             AppSession.UserId = 0;
             var intent = new Intent(activity, typeof(MainActivity));

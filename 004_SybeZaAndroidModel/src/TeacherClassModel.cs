@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using static SybeZa.Android.Model.GET_TEACHER_CLASS;
 
 namespace SybeZa.Android.Model
 {

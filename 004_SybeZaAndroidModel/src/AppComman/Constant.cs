@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace SybeZa.Android.Model.AppComman
 {
    /// <summary>
@@ -45,6 +43,6 @@ namespace SybeZa.Android.Model.AppComman
         /// Clears IsLogin only on rows where both the username and password match the values bound
         /// to the two parameters.
         /// </summary>
-        public static string UpdateUnreadLogin = "update [UserLogin] set IsLogin=0 where UserName=? and Password=?";
+        public static string UpdateUserLogout = "update [UserLogin] set IsLogin=0 where UserName=? and Password=?";
     }
 }
