@@ -8,7 +8,7 @@ namespace IT.Norlarix.Android.Library.Easing
 	/// so the Java class must already exist in the bound library.
 	/// </summary>
 	[Register ("it/norlarix/android/library/easing/Linear", DoNotGenerateAcw = true)]
-	public partial class Linear : global::Java.Lang.Object, IEasing
+	public class Linear : global::Java.Lang.Object, IEasing
 	{
 		/// <summary>
 		/// Cached JNI class reference, filled on the first FindClass call and reused afterwards.

@@ -8,7 +8,7 @@ namespace IT.Norlarix.Android.Library.Easing
 	/// for it.
 	/// </summary>
 	[Register ("it/norlarix/android/library/easing/Quad", DoNotGenerateAcw = true)]
-	public partial class Quad : global::Java.Lang.Object, IEasing
+	public class Quad : global::Java.Lang.Object, IEasing
 	{
 		/// <summary>
 		/// Cached JNI class reference; it is separate from the Linear and Quart caches because each

@@ -8,7 +8,7 @@ namespace IT.Norlarix.Android.Library.Easing
 	/// the bound library.
 	/// </summary>
 	[Register ("it/norlarix/android/library/easing/Quart", DoNotGenerateAcw = true)]
-	public partial class Quart : global::Java.Lang.Object, IEasing
+	public class Quart : global::Java.Lang.Object, IEasing
 	{
 		/// <summary>
 		/// Cached once per process through FindClass and shared by all Quart instances.

@@ -1,8 +1,0 @@
-using Android.Runtime;
-
-namespace IT.Norlarix.Android.Library.Easing
-{
-	public partial class Quart
-	{
-	}
-}
