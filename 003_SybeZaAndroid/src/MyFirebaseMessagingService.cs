@@ -36,10 +36,10 @@ namespace SybeZa.Android
                 var notificationbody = message.Data["body"];
                 var notificationtype = message.Data["title"];
               
-                SQLiteTable.AppNotification test = new SQLiteTable.AppNotification();
-                test.NotificationText = notificationbody;
-            test.NotificationType = notificationtype;
-            dbConn.Add(path, test);
+                SQLiteTable.AppNotification notification = new SQLiteTable.AppNotification();
+                notification.NotificationText = notificationbody;
+            notification.NotificationType = notificationtype;
+            dbConn.Add(path, notification);
          
                     Log.Debug(TAG, "Notification Message Body: " + notificationbody);
                     SendNotification(notificationbody, message.Data);
