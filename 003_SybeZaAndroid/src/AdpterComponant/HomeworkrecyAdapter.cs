@@ -91,7 +91,7 @@ namespace SybeZa.Android.AdpterComponant
                 var itempostion = intrestedList.GetChildLayoutPosition(cardView);
                 string url = list[itempostion].Homework_photos;
                 var progressBar = intrestedList.FindViewHolderForAdapterPosition(itempostion).ItemView.FindViewById<ProgressBar>(Resource.Id.progressBar1);
-                if (ContextCompat.CheckSelfPermission(context, global::Android.Manifest.Permission.WriteExternalStorage) == (int)global::Android.Content.PM.Permission.Granted)
+                if (ContextCompat.CheckSelfPermission(context, global::Android.Manifest.Permission.WriteExternalStorage) == global::Android.Content.PM.Permission.Granted)
                 {
                     string[] s = url.Split("/");
                     string file = s[s.Length - 1];
