@@ -140,8 +140,8 @@ namespace SybeZa.Android.AdpterComponant
                     intent.SetDataAndType(uri, "application/pdf");
                     intent.SetFlags(ActivityFlags.NoHistory);
                     intent.AddFlags(ActivityFlags.GrantReadUriPermission);
-                    Intent intent2 = Intent.CreateChooser(intent, "Open File");
-                    context.StartActivity(intent2);
+                    Intent chooser = Intent.CreateChooser(intent, "Open File");
+                    context.StartActivity(chooser);
                     progressBar.Visibility = ViewStates.Gone;
                 }
                 else
@@ -174,8 +174,8 @@ namespace SybeZa.Android.AdpterComponant
                         intent.SetDataAndType(uri, "application/pdf");
                         intent.SetFlags(ActivityFlags.NoHistory);
                         intent.AddFlags(ActivityFlags.GrantReadUriPermission);
-                        Intent intent2 = Intent.CreateChooser(intent, "Open File");
-                        context.StartActivity(intent2);
+                        Intent chooser = Intent.CreateChooser(intent, "Open File");
+                        context.StartActivity(chooser);
                     }
                     else
                     {
