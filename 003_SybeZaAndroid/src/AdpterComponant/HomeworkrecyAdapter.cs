@@ -57,10 +57,9 @@ namespace SybeZa.Android.AdpterComponant
                     }
                     vh.Image.Visibility = ViewStates.Gone;
                     vh.imgDownload.Visibility = ViewStates.Visible;
-                    ImageView imageview = vh.imgDownload;
                     if (!vh.imgDownload.HasOnClickListeners)
                     {
-                        imageview.Click += Pdfview_event_Click;
+                        vh.imgDownload.Click += Pdfview_event_Click;
                     }
                 }
                 else
@@ -68,10 +67,9 @@ namespace SybeZa.Android.AdpterComponant
                     vh.imgDownload.Visibility = ViewStates.Gone;
                     vh.Image.Visibility = ViewStates.Visible;
                     Picasso.With(context).Load("http://" + item.Homework_photos).Fit().Placeholder(Resource.Drawable.no_image_placeholder).Into(vh.Image);
-                    ImageView imageview = vh.Image;
                     if (!vh.Image.HasOnClickListeners)
                     {
-                        imageview.Click += Imageview_event_Click;
+                        vh.Image.Click += Imageview_event_Click;
                     }
                 }
             }
