@@ -84,11 +84,11 @@ namespace SybeZa.Android.AdpterComponant
         {
             try
             {
-                RecyclerView intrestedList = (RecyclerView)((ImageView)sender).Parent.Parent.Parent;
+                RecyclerView recyclerView = (RecyclerView)((ImageView)sender).Parent.Parent.Parent;
                 CardView cardView = (CardView)((ImageView)sender).Parent.Parent;
-                var itempostion = intrestedList.GetChildLayoutPosition(cardView);
+                var itempostion = recyclerView.GetChildLayoutPosition(cardView);
                 string url = list[itempostion].Homework_photos;
-                var progressBar = intrestedList.FindViewHolderForAdapterPosition(itempostion).ItemView.FindViewById<ProgressBar>(Resource.Id.progressBar1);
+                var progressBar = recyclerView.FindViewHolderForAdapterPosition(itempostion).ItemView.FindViewById<ProgressBar>(Resource.Id.progressBar1);
                 if (ContextCompat.CheckSelfPermission(context, global::Android.Manifest.Permission.WriteExternalStorage) == global::Android.Content.PM.Permission.Granted)
                 {
                     string[] s = url.Split("/");
