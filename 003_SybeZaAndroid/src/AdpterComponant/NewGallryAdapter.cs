@@ -32,11 +32,10 @@ namespace SybeZa.Android.AdpterComponant
             vh.txt_category_name.Text = list[position].EventName;
             EventPhoto item = list[position];
             Picasso.With(context).Load(Model.AppComman.AppSession.ApiUrl + "UploadGallery/" + item.photopath).Fit().Tag(context).Placeholder(Resource.Drawable.no_image_placeholder).Error(Resource.Drawable.no_image_icon).Into(vh.Image);
-            ImageView imageview = vh.Image;
             if (!vh.Image.HasOnClickListeners)
             {
                 itempostion = position;
-                imageview.Click += Imageview_event_Click;
+                vh.Image.Click += Imageview_event_Click;
             }
         }
         private void Imageview_event_Click(object sender, EventArgs e)
