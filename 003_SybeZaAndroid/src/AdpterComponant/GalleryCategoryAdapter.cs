@@ -73,12 +73,12 @@ namespace SybeZa.Android.AdpterComponant
             var mrecycleview = (RecyclerView)((ImageView)sender).Parent.Parent.Parent;
             var cardview = (CardView)((ImageView)sender).Parent.Parent;
             int row = mrecycleview.GetChildLayoutPosition(cardview);
-            var val = list[row].EventName;
+            var categoryName = list[row].EventName;
 
             Intent intent = new Intent(context, typeof(Base_media_viewer_Activity));
             // Only the category name is passed; the viewer has to find that category's photos from
             // the name.
-            intent.PutExtra(Model.AppComman.Constant.CATEGORY_NAME, val);
+            intent.PutExtra(Model.AppComman.Constant.CATEGORY_NAME, categoryName);
             context.StartActivity(intent);
         }
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
