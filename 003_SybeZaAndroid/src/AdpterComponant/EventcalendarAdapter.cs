@@ -48,13 +48,13 @@ namespace SybeZa.Android.AdpterComponant
         {
             try
             {
-                EventCalendarDetailModel obj = await objserv.GetEventCalendar(AppSession.ApiUrl,
+                EventCalendarDetailModel calendarDetail = await objserv.GetEventCalendar(AppSession.ApiUrl,
                     AppSession.TenantBoardId.ToString(), "2", MonthId);
-                if (obj.EventCalendar.Any())
+                if (calendarDetail.EventCalendar.Any())
                 {
-                    view.FindViewById<ListView>(Resource.Id.eventcalendarListview).Adapter = new eventcalendarlistviewAdapter(context, obj.EventCalendar.ToList());
+                    view.FindViewById<ListView>(Resource.Id.eventcalendarListview).Adapter = new eventcalendarlistviewAdapter(context, calendarDetail.EventCalendar.ToList());
                 }
-                return obj.EventCalendar.ToList();
+                return calendarDetail.EventCalendar.ToList();
             }
             catch (System.Exception ex)
             {
