@@ -38,7 +38,7 @@ namespace SybeZa.Android.AdpterComponant
         {
             View view = global::Android.Views.LayoutInflater.From(container.Context).Inflate(Resource.Layout.eventcalendarlayout, container, false);
 
-            var data = getEventData(list[position].MonthId.ToString(), view);
+            getEventData(list[position].MonthId.ToString(), view);
 
             container.AddView(view);
             return view;
