@@ -77,7 +77,7 @@ namespace SybeZa.Android.AdpterComponant
             var itempostion = intrestedList.GetChildLayoutPosition(cardView);
             string url = list[itempostion].Notice_photos;
             var progressBar = intrestedList.FindViewHolderForAdapterPosition(itempostion).ItemView.FindViewById<ProgressBar>(Resource.Id.progressBar1);
-            if (ContextCompat.CheckSelfPermission(context, global::Android.Manifest.Permission.WriteExternalStorage) == (int)global::Android.Content.PM.Permission.Granted)
+            if (ContextCompat.CheckSelfPermission(context, global::Android.Manifest.Permission.WriteExternalStorage) == global::Android.Content.PM.Permission.Granted)
             {
                 progressBar.Visibility = ViewStates.Visible;
                 progressBar.Progress = 0;
