@@ -45,10 +45,9 @@ namespace SybeZa.Android.AdpterComponant
                 {
                     vh.Image.Visibility = ViewStates.Gone;
                     vh.imgDownload.Visibility = ViewStates.Visible;
-                    ImageView imageview = vh.imgDownload;
                     if (!vh.imgDownload.HasOnClickListeners)
                     {
-                        imageview.Click += pdfview_event_Click;
+                        vh.imgDownload.Click += pdfview_event_Click;
                     }
                 }
                 else
@@ -56,10 +55,9 @@ namespace SybeZa.Android.AdpterComponant
                     vh.imgDownload.Visibility = ViewStates.Gone;
                     vh.Image.Visibility = ViewStates.Visible;
                     Picasso.With(context).Load("http://" + item.Notice_photos).Fit().Placeholder(Resource.Drawable.no_image_placeholder).Into(vh.Image);
-                    ImageView imageview = vh.Image;
                     if (!vh.Image.HasOnClickListeners)
                     {
-                        imageview.Click += Imageview_event_Click;
+                        vh.Image.Click += Imageview_event_Click;
                     }
                 }
             }
