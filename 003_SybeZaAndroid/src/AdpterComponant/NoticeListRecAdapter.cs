@@ -70,11 +70,11 @@ namespace SybeZa.Android.AdpterComponant
         }
         private async void pdfview_event_Click(object sender, EventArgs e)
         {
-            RecyclerView intrestedList = (RecyclerView)((ImageView)sender).Parent.Parent.Parent;
+            RecyclerView recyclerView = (RecyclerView)((ImageView)sender).Parent.Parent.Parent;
             CardView cardView = (CardView)((ImageView)sender).Parent.Parent;
-            var itempostion = intrestedList.GetChildLayoutPosition(cardView);
-            string url = list[itempostion].Notice_photos;
-            var progressBar = intrestedList.FindViewHolderForAdapterPosition(itempostion).ItemView.FindViewById<ProgressBar>(Resource.Id.progressBar1);
+            var itemPosition = recyclerView.GetChildLayoutPosition(cardView);
+            string url = list[itemPosition].Notice_photos;
+            var progressBar = recyclerView.FindViewHolderForAdapterPosition(itemPosition).ItemView.FindViewById<ProgressBar>(Resource.Id.progressBar1);
             if (ContextCompat.CheckSelfPermission(context, global::Android.Manifest.Permission.WriteExternalStorage) == global::Android.Content.PM.Permission.Granted)
             {
                 progressBar.Visibility = ViewStates.Visible;
