@@ -111,18 +111,18 @@ namespace SybeZa.Android.AdpterComponant
                     return;
                 }
                 var bytes = e.Result;
-                string[] a = url.Split("/");
-                string p = a[a.Length - 1];
-                string documentsPath = Path.Combine(global::Android.OS.Environment.GetExternalStoragePublicDirectory(global::Android.OS.Environment.DirectoryDownloads).Path, p);
+                string[] parts = url.Split("/");
+                string name = parts[parts.Length - 1];
+                string documentsPath = Path.Combine(global::Android.OS.Environment.GetExternalStoragePublicDirectory(global::Android.OS.Environment.DirectoryDownloads).Path, name);
                 File.WriteAllBytes(documentsPath, bytes);
                 Intent intent = new Intent(Intent.ActionView);
-                Java.IO.File file1 = new Java.IO.File(documentsPath);
-                global::Android.Net.Uri uri = global::Android.Support.V4.Content.FileProvider.GetUriForFile(context, context.PackageName + ".provider", file1);
+                Java.IO.File file = new Java.IO.File(documentsPath);
+                global::Android.Net.Uri uri = global::Android.Support.V4.Content.FileProvider.GetUriForFile(context, context.PackageName + ".provider", file);
                 intent.SetDataAndType(uri, "application/pdf");
                 intent.SetFlags(ActivityFlags.NoHistory);
                 intent.AddFlags(ActivityFlags.GrantReadUriPermission);
-                Intent intent2 = Intent.CreateChooser(intent, "Open File");
-                context.StartActivity(intent2);
+                Intent chooser = Intent.CreateChooser(intent, "Open File");
+                context.StartActivity(chooser);
                 progressBar.Visibility = ViewStates.Gone;
             };
             var uri = new Uri(url);
