@@ -125,8 +125,7 @@ namespace SybeZa.Android.AdpterComponant
                     return;
                 }
                 var bytes = e.Result;
-                string extension = url;
-                string[] array = extension.Split("/");
+                string[] array = url.Split("/");
                 var bytess = array[array.Length - 1];
                 var filename = System.IO.Path.Combine(global::Android.OS.Environment.GetExternalStoragePublicDirectory(global::Android.OS.Environment.DirectoryDownloads).Path, bytess);
                 System.IO.File.WriteAllBytes(filename, bytes);
