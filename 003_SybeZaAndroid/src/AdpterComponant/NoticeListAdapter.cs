@@ -126,8 +126,8 @@ namespace SybeZa.Android.AdpterComponant
                 }
                 var bytes = e.Result;
                 string[] array = url.Split("/");
-                var bytess = array[array.Length - 1];
-                var filename = System.IO.Path.Combine(global::Android.OS.Environment.GetExternalStoragePublicDirectory(global::Android.OS.Environment.DirectoryDownloads).Path, bytess);
+                var name = array[array.Length - 1];
+                var filename = System.IO.Path.Combine(global::Android.OS.Environment.GetExternalStoragePublicDirectory(global::Android.OS.Environment.DirectoryDownloads).Path, name);
                 System.IO.File.WriteAllBytes(filename, bytes);
 
                 Intent intent = new Intent(Intent.ActionView);
