@@ -35,8 +35,8 @@ namespace SybeZa.Android.AdpterComponant
             var item = holder as OtherFeesMasterAdapterViewHolder;
             item.txt_FeeHead.Text = list[position].FeeHeadName;
 
-            double toatal1 = list[position].Amount;
-            item.txt_Total.Text = "Total Fee : " + toatal1.ToString();
+            double total = list[position].Amount;
+            item.txt_Total.Text = "Total Fee : " + total.ToString();
             item.txt_Year.Text = "Academic Year : " + list[position].AcademicYearName;
 
 
