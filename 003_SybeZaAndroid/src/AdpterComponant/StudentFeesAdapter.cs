@@ -35,10 +35,10 @@ namespace SybeZa.Android.AdpterComponant
             var item = holder as StudentFeesAdapterViewHolder;
             item.txt_FeeHead.Text = list[position].FeeHeadName;
 
-            double toatal1 = list[position].Amount - list[position].Paidamt;
-            item.txt_Total.Text = "Total Fee : " + toatal1.ToString();
+            double total = list[position].Amount - list[position].Paidamt;
+            item.txt_Total.Text = "Total Fee : " + total.ToString();
             item.txt_Fine.Text = "Late Fee : 0";
-            item.txt_GTotal.Text = "Grand Total : " + toatal1.ToString();
+            item.txt_GTotal.Text = "Grand Total : " + total.ToString();
 
             
             if (list[position].OnlineActive == 1)
