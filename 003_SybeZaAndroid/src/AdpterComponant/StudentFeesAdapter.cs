@@ -43,24 +43,22 @@ namespace SybeZa.Android.AdpterComponant
             
             if (list[position].OnlineActive == 1)
             {
-                TextView button = item.btnPay;
                 item.btnPay.Text = "Pay Now";
                 item.btnPay.SetTextColor(Color.White);
 
                 if (!item.btnPay.HasOnClickListeners)
                 {
-                    button.Click += BtnEvent_Click;
+                    item.btnPay.Click += BtnEvent_Click;
                 }
             }
             else
             {
-                TextView button = item.btnPay;
                 item.btnPay.Text = "Not Enable";
                 item.btnPay.SetTextColor(Color.White);
 
                 if (!item.btnPay.HasOnClickListeners)
                 {
-                    button.Click += BtnEvent_Click;
+                    item.btnPay.Click += BtnEvent_Click;
                 }
             }
 
