@@ -96,8 +96,8 @@ namespace SybeZa.Android.AdpterComponant
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             View itemview = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.receiptlistrow, parent, false);
-            var ncptHolder = new ReceiptViewer1(itemview);
-            return ncptHolder;
+            var viewholder = new ReceiptViewer1(itemview);
+            return viewholder;
         }
     }
 

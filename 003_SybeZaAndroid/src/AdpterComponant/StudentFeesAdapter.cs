@@ -89,8 +89,8 @@ namespace SybeZa.Android.AdpterComponant
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             View itemview = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.studentfeeslistrow, parent, false);
-            var ncptHolder = new StudentFeesAdapterViewHolder(itemview);
-            return ncptHolder;
+            var viewholder = new StudentFeesAdapterViewHolder(itemview);
+            return viewholder;
         }
     }
 }
