@@ -50,10 +50,9 @@ namespace SybeZa.Android.AdpterComponant
                 item.txt_Details.Visibility = ViewStates.Gone;
             }
 
-            ImageView button = item.imgDownload;
             if (!item.imgDownload.HasOnClickListeners)
             {
-                button.Click += Imageview_event_Click;
+                item.imgDownload.Click += Imageview_event_Click;
             }
 
         }
