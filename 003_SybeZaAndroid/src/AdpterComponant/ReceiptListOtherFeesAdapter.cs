@@ -52,10 +52,9 @@ namespace SybeZa.Android.AdpterComponant
 
 
 
-            ImageView button = item.imgDownload;
             if (!item.imgDownload.HasOnClickListeners)
             {
-                button.Click += Imageview_event_Click;
+                item.imgDownload.Click += Imageview_event_Click;
             }
 
         }
