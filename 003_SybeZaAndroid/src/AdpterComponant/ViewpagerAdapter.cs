@@ -42,7 +42,7 @@ namespace SybeZa.Android.AdpterComponant
             // FitToScreen makes the image start out fully visible before the user zooms.
             img.SetDisplayType(ImageViewTouchBase.DisplayType.FitToScreen);
             ViewPager vp = container.JavaCast<ViewPager>();
-            vp.AddView(img as View);
+            vp.AddView(img);
             return img;
         }
 
