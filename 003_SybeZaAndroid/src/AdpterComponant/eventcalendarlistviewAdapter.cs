@@ -49,7 +49,7 @@ namespace SybeZa.Android.AdpterComponant
             var view = convertView;
             // The inflater is fetched on every call, even when a recycled view means it is not
             // used.
-            var layoutinflater = context.GetSystemService("layout_inflater").JavaCast<LayoutInflater>();
+            var layoutinflater = context.GetSystemService(Context.LayoutInflaterService).JavaCast<LayoutInflater>();
             if (view == null)
             {
                 view = layoutinflater.Inflate(Resource.Layout.item_calendarevents, parent, false);
