@@ -66,37 +66,37 @@ namespace SybeZa.Android.AdpterComponant
         /// </summary>
         public void GetDataTime(string Dayname,View view)
         {
-            List<ClassTimeTable> districtresponse;
+            List<ClassTimeTable> dayRows;
             if (Dayname == "Mon")
             {
-                 districtresponse = (from c in listData select new ClassTimeTable {SubjectName = c.Mon,Timing=c.Timing,ClassSectionId=c.ClassSectionId,AcademicYearId=c.AcademicYearId }).ToList();
+                 dayRows = (from c in listData select new ClassTimeTable {SubjectName = c.Mon,Timing=c.Timing,ClassSectionId=c.ClassSectionId,AcademicYearId=c.AcademicYearId }).ToList();
             }
             else if(Dayname == "Tue")
             {
-                districtresponse = (from c in listData select new ClassTimeTable { SubjectName = c.Tue, Timing = c.Timing, ClassSectionId = c.ClassSectionId, AcademicYearId = c.AcademicYearId }).ToList();
+                dayRows = (from c in listData select new ClassTimeTable { SubjectName = c.Tue, Timing = c.Timing, ClassSectionId = c.ClassSectionId, AcademicYearId = c.AcademicYearId }).ToList();
 
             }
             else if(Dayname == "Wed")
             {
-                districtresponse = (from c in listData select new ClassTimeTable { SubjectName = c.Wed, Timing = c.Timing, ClassSectionId = c.ClassSectionId, AcademicYearId = c.AcademicYearId }).ToList();
+                dayRows = (from c in listData select new ClassTimeTable { SubjectName = c.Wed, Timing = c.Timing, ClassSectionId = c.ClassSectionId, AcademicYearId = c.AcademicYearId }).ToList();
 
             }
             else if(Dayname=="Thur")
             {
-                districtresponse = (from c in listData select new ClassTimeTable { SubjectName = c.Thur, Timing = c.Timing, ClassSectionId = c.ClassSectionId, AcademicYearId = c.AcademicYearId }).ToList();
+                dayRows = (from c in listData select new ClassTimeTable { SubjectName = c.Thur, Timing = c.Timing, ClassSectionId = c.ClassSectionId, AcademicYearId = c.AcademicYearId }).ToList();
 
             }
             else if(Dayname == "Fri")
             {
-                districtresponse = (from c in listData select new ClassTimeTable { SubjectName = c.Fri, Timing = c.Timing, ClassSectionId = c.ClassSectionId, AcademicYearId = c.AcademicYearId }).ToList();
+                dayRows = (from c in listData select new ClassTimeTable { SubjectName = c.Fri, Timing = c.Timing, ClassSectionId = c.ClassSectionId, AcademicYearId = c.AcademicYearId }).ToList();
 
             }
             else
             {
-                districtresponse = (from c in listData select new ClassTimeTable { SubjectName = c.Sat, Timing = c.Timing, ClassSectionId = c.ClassSectionId, AcademicYearId = c.AcademicYearId }).ToList();
+                dayRows = (from c in listData select new ClassTimeTable { SubjectName = c.Sat, Timing = c.Timing, ClassSectionId = c.ClassSectionId, AcademicYearId = c.AcademicYearId }).ToList();
             }
 
-            var finalData = districtresponse.ToList();
+            var finalData = dayRows.ToList();
             // With no rows the ListView is given no adapter, so the page shows up empty and
             // nothing fails.
             if (finalData.Any()) {
