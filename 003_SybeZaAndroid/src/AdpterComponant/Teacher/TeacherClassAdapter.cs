@@ -44,8 +44,6 @@ namespace SybeZa.Android.AdpterComponant.Teacher
 
             VH.txt_class_name.Text = list[position].DisplayLabel;
 
-            TextView txt_class_name = VH.txt_class_name;
-
             // The listener is replaced before Checked is set, so the change raised next writes
             // this row's position rather than the position the holder was last bound to.
             VH.checkbox_class.SetOnCheckedChangeListener(new MyListener(map, position, list));
