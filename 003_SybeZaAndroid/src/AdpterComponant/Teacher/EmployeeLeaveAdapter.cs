@@ -49,12 +49,11 @@ namespace SybeZa.Android.AdpterComponant.Teacher
             viewholder.txt_PrincStatus.Text = "Principal : " + list[position].PrincipalStatus;
             viewholder.txt_AdminStatus.Text = "Admin/CEO : " + list[position].CEOStatus;
 
-            ImageView clickEvent = viewholder.img_view_attachment;
             // HasOnClickListeners keeps a recycled icon from collecting duplicate handlers, which
             // would start the activity more than once.
             if (!viewholder.img_view_attachment.HasOnClickListeners)
             {
-                clickEvent.Click += Imageview_event_Click;
+                viewholder.img_view_attachment.Click += Imageview_event_Click;
             }
         }
         void Imageview_event_Click(object sender, EventArgs e)
