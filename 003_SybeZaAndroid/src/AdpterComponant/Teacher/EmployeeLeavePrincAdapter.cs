@@ -51,12 +51,11 @@ namespace SybeZa.Android.AdpterComponant.Teacher
             viewholder.txt_AdminStatus.Text = "Admin/CEO : " + list[position].CEOStatus;
 
 
-            ImageView clickEvent = viewholder.img_view_attachment;
             // The handler is attached only once per recycled view; the shared handler works out
             // the row when clicked, so it never relies on a stale position.
             if (!viewholder.img_view_attachment.HasOnClickListeners)
             {
-                clickEvent.Click += Imageview_event_Click;
+                viewholder.img_view_attachment.Click += Imageview_event_Click;
             }
         }
         void Imageview_event_Click(object sender, EventArgs e)
