@@ -46,12 +46,11 @@ namespace SybeZa.Android.AdpterComponant.Teacher
 
             VH.txtEventName.Text = list[position].EventName;
 
-            TextView txtEventName = VH.txtEventName;
             // Holders are reused, so the click handler is attached only once per holder; the
             // handler looks up the row at click time instead of capturing this position.
             if (!VH.txtEventName.HasOnClickListeners)
             {
-                txtEventName.Click += Imageview_event_Click;
+                VH.txtEventName.Click += Imageview_event_Click;
             }
             ToastNotification.SetCardViewBackground(VH.cardView, position);
         }
