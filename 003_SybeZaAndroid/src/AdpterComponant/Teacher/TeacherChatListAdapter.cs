@@ -57,12 +57,11 @@ namespace SybeZa.Android.AdpterComponant.Teacher
             {
                 VH.img_newMessage.Visibility = ViewStates.Gone;
             }
-            ImageView img_view_attachment = VH.img_view_attachment;
             // Attached once per reused holder; the row is resolved from the view tree on each
             // click.
             if (!VH.img_view_attachment.HasOnClickListeners)
             {
-                img_view_attachment.Click += Imageview_event_Click;
+                VH.img_view_attachment.Click += Imageview_event_Click;
             }
         }
 
