@@ -77,8 +77,8 @@ namespace SybeZa.Android.AdpterComponant.Teacher
             AndroidStorage.StudentId = list[itemPosition].UserId.ToString();
 
 
-            Intent teacherdetails = new Intent(context, typeof(SybeZa.Android.TeacherActivity.TeacherChatActivity));
-            context.StartActivity(teacherdetails);
+            Intent teacherChat = new Intent(context, typeof(SybeZa.Android.TeacherActivity.TeacherChatActivity));
+            context.StartActivity(teacherChat);
 
         }
 
