@@ -46,13 +46,13 @@ namespace SybeZa.Android.AdpterComponant.Teacher
             VH.img_student.SetImageResource(list[position].StudentId);
             VH.txt_student_name.Text = list[position].NameDisplayLabel;
             VH.txt_roll_no.Text = list[position].RollNo;
-            GET_TEACHER_STUD obj = list[position];
+            GET_TEACHER_STUD student = list[position];
             // An empty or null path falls back to the default circle drawable; otherwise the image
             // loads over http.
-            if (!(obj.UploadImagePath == "") && obj.UploadImagePath != null)
+            if (!(student.UploadImagePath == "") && student.UploadImagePath != null)
             {
 
-                Picasso.With(context).Load("http://" + obj.UploadImagePath).Fit().Placeholder(Resource.Drawable.procees).Into(VH.img_student);
+                Picasso.With(context).Load("http://" + student.UploadImagePath).Fit().Placeholder(Resource.Drawable.procees).Into(VH.img_student);
             }
             else
             {
