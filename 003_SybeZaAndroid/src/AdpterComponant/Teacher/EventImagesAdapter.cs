@@ -21,7 +21,7 @@ namespace SybeZa.Android.AdpterComponant.Teacher
     {
         Context context;
         List<EventPhoto> list;
-        ServiceHelper obj = new ServiceHelper();
+        ServiceHelper serviceHelper = new ServiceHelper();
         public static int imgaeposition;
         public EventImagesAdapter(global::Android.App.Activity _context, List<EventPhoto> _list)
         {
