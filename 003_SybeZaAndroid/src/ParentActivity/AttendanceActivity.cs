@@ -241,12 +241,11 @@ namespace SybeZa.Android.ParentActivity
             try
             {
                 var attendance = await serObj.GetStudentAttendance(AppSession.ApiUrl, AppSession.StudentId.ToString(), MonthId, AppSession.AcademicYearId.ToString());
-                var obj2 = attendance;
                 // A null Attendence means no data for that month; the counts are zeroed so the
                 // chart shows nothing rather than last month's figures.
-                if (obj2.Attendence != null)
+                if (attendance.Attendence != null)
                 {
-                    RenderCalender(obj2.Attendence, MonthId, currDate);
+                    RenderCalender(attendance.Attendence, MonthId, currDate);
                     addChartDataSet();
                 }
                 else
