@@ -63,52 +63,52 @@ namespace SybeZa.Android.ParentActivity
                 var monthId = "";
                 // The "MMM" pattern is read in US English, so these comparisons match whatever the
                 // device's locale.
-                var monthNumber = new Java.Text.SimpleDateFormat("MMM", Java.Util.Locale.Us).Format(currDate.Time);
-                if (monthNumber == "Jan")
+                var monthName = new Java.Text.SimpleDateFormat("MMM", Java.Util.Locale.Us).Format(currDate.Time);
+                if (monthName == "Jan")
                 {
                     monthId = "1";
                 }
-                if (monthNumber == "Feb")
+                if (monthName == "Feb")
                 {
                     monthId = "2";
                 }
-                if (monthNumber == "Mar")
+                if (monthName == "Mar")
                 {
                     monthId = "3";
                 }
-                if (monthNumber == "Apr")
+                if (monthName == "Apr")
                 {
                     monthId = "4";
                 }
-                if (monthNumber == "May")
+                if (monthName == "May")
                 {
                     monthId = "5";
                 }
-                if (monthNumber == "Jun")
+                if (monthName == "Jun")
                 {
                     monthId = "6";
                 }
-                if (monthNumber == "Jul")
+                if (monthName == "Jul")
                 {
                     monthId = "7";
                 }
-                if (monthNumber == "Aug")
+                if (monthName == "Aug")
                 {
                     monthId = "8";
                 }
-                if (monthNumber == "Sep")
+                if (monthName == "Sep")
                 {
                     monthId = "9";
                 }
-                if (monthNumber == "Oct")
+                if (monthName == "Oct")
                 {
                     monthId = "10";
                 }
-                if (monthNumber == "Nov")
+                if (monthName == "Nov")
                 {
                     monthId = "11";
                 }
-                if (monthNumber == "Dec")
+                if (monthName == "Dec")
                 {
                     monthId = "12";
                 }
