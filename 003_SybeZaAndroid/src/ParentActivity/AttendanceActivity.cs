@@ -337,24 +337,24 @@ namespace SybeZa.Android.ParentActivity
         {
 
             // The order P, A, NA here must stay in step with the labels and colours below.
-            int[] NumberOfCalls = new int[] { presentCount, absentcount, totalNa };
-            string[] MothOfCalls = new string[] { "P", "A", "NA" };
+            int[] counts = new int[] { presentCount, absentcount, totalNa };
+            string[] labels = new string[] { "P", "A", "NA" };
             List<PieEntry> entries = new List<PieEntry>();
             List<string> xAxisValues = new List<string>();
-            for (var i = 0; i < NumberOfCalls.Length; i++)
+            for (var i = 0; i < counts.Length; i++)
             {
                 // Zero counts are left out so no empty slice is drawn; so are their colours below.
-                if (NumberOfCalls[i] != 0)
+                if (counts[i] != 0)
                 {
-                    entries.Add(new PieEntry(NumberOfCalls[i], MothOfCalls[i]));
+                    entries.Add(new PieEntry(counts[i], labels[i]));
                 }
             }
-            for (var i = 0; i < MothOfCalls.Length; i++)
+            for (var i = 0; i < labels.Length; i++)
             {
-                xAxisValues.Add(MothOfCalls[i]);
+                xAxisValues.Add(labels[i]);
             }
             PieDataSet dataset = new PieDataSet(entries, "Attendance Chart");
-            var customColors = new int[] { Color.DarkGreen, Color.Red, Color.LightGray }.Where((color, i) => NumberOfCalls[i] != 0).ToArray();
+            var customColors = new int[] { Color.DarkGreen, Color.Red, Color.LightGray }.Where((color, i) => counts[i] != 0).ToArray();
             dataset.SliceSpace = 0;
             dataset.ValueTextSize = 10;
             dataset.SetColors(customColors);
