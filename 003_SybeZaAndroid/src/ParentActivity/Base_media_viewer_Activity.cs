@@ -58,9 +58,8 @@ namespace SybeZa.Android.ParentActivity
             txtImageTitle.Text = CATEGORY_NAME;
             imgClose.Click += ImgClose_Click;
             var eventDetail = await serObj.GetEventPhoto(AppSession.ApiUrl, AppSession.TenantId.ToString(), AppSession.CurrentClassSectionId.ToString());
-            var banners = eventDetail;
             // Only photos whose EventName matches the passed name exactly are kept.
-            mediaFiles = banners.EventPhoto.Where(x => x.EventName == CATEGORY_NAME).ToList();
+            mediaFiles = eventDetail.EventPhoto.Where(x => x.EventName == CATEGORY_NAME).ToList();
             mAdapter = new GalleryViewAdapter(this, mediaFiles.ToList());
             viewPager.Adapter = mAdapter;
         }
