@@ -38,8 +38,7 @@ namespace SybeZa.Android.ParentActivity
             back.Click += Back_event_Click;
             try
             {
-                var createCircular = await serObj.GetStudentCircular(AppSession.ApiUrl, AppSession.StudentId.ToString(),AppSession.AcademicYearId.ToString());
-                var circularlst = createCircular;
+                var circularlst = await serObj.GetStudentCircular(AppSession.ApiUrl, AppSession.StudentId.ToString(),AppSession.AcademicYearId.ToString());
                 RecyclerView mRecyclerView = FindViewById<RecyclerView>(Resource.Id.recycler_view);
                 mLayoutManager = new LinearLayoutManager(this);
                 mRecyclerView.SetLayoutManager(mLayoutManager);
