@@ -36,8 +36,7 @@ namespace SybeZa.Android.ParentActivity
             back.Click += Back_event_Click;
             try
             {
-                var monthlst = await serObj.GetMonth(AppSession.ApiUrl);
-                var resultmonth = monthlst;
+                var resultmonth = await serObj.GetMonth(AppSession.ApiUrl);
                 var pager = FindViewById<ViewPager>(Resource.Id.viewPager);
                 pager.Adapter = new EventcalendarAdapter(this, resultmonth.MonthMaster.ToList());
                 // Sequence is 1-based, hence the minus one; with the current month at Sequence 3 it
