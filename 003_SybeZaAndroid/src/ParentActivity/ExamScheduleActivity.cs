@@ -31,8 +31,7 @@ namespace SybeZa.Android.ParentActivity
             this.FindViewById<TextView>(Resource.Id.txtUserName).Text=AppSession.NameDisplayLabel;
             // The list adapter is built only after this call returns, so the screen is empty until
             // then.
-            var examscheduelList = await serObj.GetExamDetailsshedule(AppSession.ApiUrl,AppSession.TenantId.ToString(),AppSession.AcademicYearId.ToString(),AppSession.TenantBoardId.ToString());
-            var result = examscheduelList;
+            var result = await serObj.GetExamDetailsshedule(AppSession.ApiUrl,AppSession.TenantId.ToString(),AppSession.AcademicYearId.ToString(),AppSession.TenantBoardId.ToString());
             var examddetaillist = FindViewById<ListView>(Resource.Id.examdetails);
             examddetaillist.Adapter = new ExamSheduleListAdapter(this, result.ExamDetail.ToList());
             var back = this.FindViewById<ImageView>(Resource.Id.imgback);
