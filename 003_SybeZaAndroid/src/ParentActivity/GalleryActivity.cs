@@ -60,8 +60,7 @@ namespace SybeZa.Android.ParentActivity
             try
             {
                 List<EventPhoto> listTopass = new List<EventPhoto>();
-                var photolist = await serObj.GetEventPhoto(AppSession.ApiUrl, AppSession.TenantId.ToString(), AppSession.CurrentClassSectionId.ToString());
-                var eventphoto = photolist;
+                var eventphoto = await serObj.GetEventPhoto(AppSession.ApiUrl, AppSession.TenantId.ToString(), AppSession.CurrentClassSectionId.ToString());
                 // Event names keep the order of their first appearance in the service result, so
                 // the grid order follows the service order.
                 var eventnamelist = eventphoto.EventPhoto.Select(c => c.EventName).Distinct().ToList();
