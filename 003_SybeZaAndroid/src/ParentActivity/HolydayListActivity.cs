@@ -36,9 +36,8 @@ namespace SybeZa.Android.ParentActivity
             // Holidays are fetched by tenant, academic year and board, not by class or student.
             var holidaydetail = await serObj.GetHolidayList(AppSession.ApiUrl, AppSession.TenantId.ToString(),
                 AppSession.AcademicYearId.ToString(), AppSession.TenantBoardId.ToString());
-            var listholiday = holidaydetail;
             var listView = FindViewById<ListView>(Resource.Id.listholidayview);
-            listView.Adapter = new HolidayListAdapter(this, listholiday.HolidayList.ToList());
+            listView.Adapter = new HolidayListAdapter(this, holidaydetail.HolidayList.ToList());
 
             // The back handler is attached only after the await, so the back icon does nothing
             // until the holiday list has loaded.
