@@ -44,12 +44,11 @@ namespace SybeZa.Android.ParentActivity
             // Homework is fetched only by the current class section, so every student in that
             // section sees the same list.
             var liststudhomework = await serObj.GetStudentHomework(AppSession.ApiUrl, AppSession.CurrentClassSectionId.ToString());
-            var forList = liststudhomework;
             RecyclerView mRecyclerview = FindViewById<RecyclerView>(Resource.Id.student_homegork_recyview);
             // A vertical single-column list, unlike the two-column gallery grid.
             mLayoutManager = new LinearLayoutManager(this);
             mRecyclerview.SetLayoutManager(mLayoutManager);
-            mAdapter = new HomeworkrecyAdapter(this, forList.HomeworkList.ToList());
+            mAdapter = new HomeworkrecyAdapter(this, liststudhomework.HomeworkList.ToList());
             mRecyclerview.SetAdapter(mAdapter);
             // The back handler is attached only after the await, so it does not work while loading
             // or after a failed load.
