@@ -45,13 +45,12 @@ namespace SybeZa.Android.ParentActivity
                 // class section.
                 var noticedetail = await serObj.getStudentNoticeList(AppSession.ApiUrl,
                     AppSession.StudentId.ToString(), AppSession.AcademicYearId.ToString());
-                var listnotice = noticedetail;
 
                 RecyclerView mRecyclerview = FindViewById<RecyclerView>(Resource.Id.noticelist_recerview);
                 mLayoutManager = new LinearLayoutManager(this);
                 mRecyclerview.SetLayoutManager(mLayoutManager);
                 // NoticeSMS is turned into a list so the adapter gets its own list.
-                mAdapter = new NoticeListRecAdapter(this, listnotice.NoticeSMS.ToList());
+                mAdapter = new NoticeListRecAdapter(this, noticedetail.NoticeSMS.ToList());
                 mRecyclerview.SetAdapter(mAdapter);
             }
             catch (Exception ex)
