@@ -38,8 +38,7 @@ namespace SybeZa.Android.ParentActivity
             try
             {
                 List<EventPhoto> listTopass = new List<EventPhoto>();
-                var photolist = await serObj.GetEventPhoto(AppSession.ApiUrl, AppSession.TenantId.ToString(), AppSession.CurrentClassSectionId.ToString());
-                var eventphoto = photolist;
+                var eventphoto = await serObj.GetEventPhoto(AppSession.ApiUrl, AppSession.TenantId.ToString(), AppSession.CurrentClassSectionId.ToString());
                 // Distinct keeps the order of first appearance, so each event shows up once, in
                 // service order.
                 var eventnamelist =  eventphoto.EventPhoto.Select(c => c.EventName).Distinct().ToList();
