@@ -65,10 +65,9 @@ namespace SybeZa.Android.ParentActivity
                 string encodedound = System.Web.HttpUtility.UrlEncode(MessageDesc);
                 
                 var circularModel = await serObj.PostChat(AppSession.ApiUrl, AppSession.StudentId.ToString(), AppSession.TenantId.ToString(), encodedound, "", "0","Stud");
-                var obj3 =(bool) circularModel; 
                 // The input is only cleared when the post succeeds, so a failed send leaves the
                 // text for another try.
-                if (obj3)
+                if (circularModel)
                 {
                     this.loadDummyHistory();
                     messageET.Text = "";
