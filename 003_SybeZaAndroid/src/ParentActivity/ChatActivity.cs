@@ -64,10 +64,10 @@ namespace SybeZa.Android.ParentActivity
                 // The text is URL-encoded before posting.
                 string encodedound = System.Web.HttpUtility.UrlEncode(MessageDesc);
                 
-                var circularModel = await serObj.PostChat(AppSession.ApiUrl, AppSession.StudentId.ToString(), AppSession.TenantId.ToString(), encodedound, "", "0","Stud");
+                var sent = await serObj.PostChat(AppSession.ApiUrl, AppSession.StudentId.ToString(), AppSession.TenantId.ToString(), encodedound, "", "0","Stud");
                 // The input is only cleared when the post succeeds, so a failed send leaves the
                 // text for another try.
-                if (circularModel)
+                if (sent)
                 {
                     this.loadDummyHistory();
                     messageET.Text = "";
