@@ -82,30 +82,29 @@ namespace SybeZa.Android.ParentActivity
         private async void loadDummyHistory()
         {
 
-            var chatModle = await serObj.GetParentChat(AppSession.ApiUrl, AppSession.StudentId.ToString(), AppSession.TenantId.ToString());
-            var obj = chatModle;
+            var chatModel = await serObj.GetParentChat(AppSession.ApiUrl, AppSession.StudentId.ToString(), AppSession.TenantId.ToString());
             chatHistory = new List<ChatMessage>();
-            for (int i = 0; i < obj.ChatMessage.Count; i++)
+            for (int i = 0; i < chatModel.ChatMessage.Count; i++)
             {
                 var msg2 = new ChatMessage();
                 // A message counts as the user's own only when they sent it and it is not a reply
                 // (ReplyId 0); everything else is shown as from the other side.
-                if (obj.ChatMessage[i].UserId == AppSession.UserId && obj.ChatMessage[i].ReplyId == 0)
+                if (chatModel.ChatMessage[i].UserId == AppSession.UserId && chatModel.ChatMessage[i].ReplyId == 0)
                 {
                     msg2.isMe = true;
-                    msg2.ChatId = obj.ChatMessage[i].ChatId;
-                    msg2.Desc1 = obj.ChatMessage[i].Desc1;
+                    msg2.ChatId = chatModel.ChatMessage[i].ChatId;
+                    msg2.Desc1 = chatModel.ChatMessage[i].Desc1;
                     // Own messages are labelled "you" followed by the date as dd-MM-yyyy and the
                     // short time.
-                    msg2.dateTime = "you " + Convert.ToDateTime(obj.ChatMessage[i].Date1.date).ToString("dd-MM-yyyy") + " " + Convert.ToDateTime(obj.ChatMessage[i].Date1.date).ToShortTimeString();
+                    msg2.dateTime = "you " + Convert.ToDateTime(chatModel.ChatMessage[i].Date1.date).ToString("dd-MM-yyyy") + " " + Convert.ToDateTime(chatModel.ChatMessage[i].Date1.date).ToShortTimeString();
                     chatHistory.Add(msg2);
                 }
                 else
                 {
                     msg2.isMe = false;
-                    msg2.ChatId = obj.ChatMessage[i].ChatId;
-                    msg2.Desc1 = obj.ChatMessage[i].Desc1;
-                    msg2.dateTime = obj.ChatMessage[i].ShowName +" "+ Convert.ToDateTime(obj.ChatMessage[i].Date1.date).ToString("dd-MM-yyyy") + " " + Convert.ToDateTime(obj.ChatMessage[i].Date1.date).ToShortTimeString();
+                    msg2.ChatId = chatModel.ChatMessage[i].ChatId;
+                    msg2.Desc1 = chatModel.ChatMessage[i].Desc1;
+                    msg2.dateTime = chatModel.ChatMessage[i].ShowName +" "+ Convert.ToDateTime(chatModel.ChatMessage[i].Date1.date).ToString("dd-MM-yyyy") + " " + Convert.ToDateTime(chatModel.ChatMessage[i].Date1.date).ToShortTimeString();
                     chatHistory.Add(msg2);
                 }
             }
