@@ -86,26 +86,26 @@ namespace SybeZa.Android.ParentActivity
             chatHistory = new List<ChatMessage>();
             for (int i = 0; i < chatModel.ChatMessage.Count; i++)
             {
-                var msg2 = new ChatMessage();
+                var message = new ChatMessage();
                 // A message counts as the user's own only when they sent it and it is not a reply
                 // (ReplyId 0); everything else is shown as from the other side.
                 if (chatModel.ChatMessage[i].UserId == AppSession.UserId && chatModel.ChatMessage[i].ReplyId == 0)
                 {
-                    msg2.isMe = true;
-                    msg2.ChatId = chatModel.ChatMessage[i].ChatId;
-                    msg2.Desc1 = chatModel.ChatMessage[i].Desc1;
+                    message.isMe = true;
+                    message.ChatId = chatModel.ChatMessage[i].ChatId;
+                    message.Desc1 = chatModel.ChatMessage[i].Desc1;
                     // Own messages are labelled "you" followed by the date as dd-MM-yyyy and the
                     // short time.
-                    msg2.dateTime = "you " + Convert.ToDateTime(chatModel.ChatMessage[i].Date1.date).ToString("dd-MM-yyyy") + " " + Convert.ToDateTime(chatModel.ChatMessage[i].Date1.date).ToShortTimeString();
-                    chatHistory.Add(msg2);
+                    message.dateTime = "you " + Convert.ToDateTime(chatModel.ChatMessage[i].Date1.date).ToString("dd-MM-yyyy") + " " + Convert.ToDateTime(chatModel.ChatMessage[i].Date1.date).ToShortTimeString();
+                    chatHistory.Add(message);
                 }
                 else
                 {
-                    msg2.isMe = false;
-                    msg2.ChatId = chatModel.ChatMessage[i].ChatId;
-                    msg2.Desc1 = chatModel.ChatMessage[i].Desc1;
-                    msg2.dateTime = chatModel.ChatMessage[i].ShowName +" "+ Convert.ToDateTime(chatModel.ChatMessage[i].Date1.date).ToString("dd-MM-yyyy") + " " + Convert.ToDateTime(chatModel.ChatMessage[i].Date1.date).ToShortTimeString();
-                    chatHistory.Add(msg2);
+                    message.isMe = false;
+                    message.ChatId = chatModel.ChatMessage[i].ChatId;
+                    message.Desc1 = chatModel.ChatMessage[i].Desc1;
+                    message.dateTime = chatModel.ChatMessage[i].ShowName +" "+ Convert.ToDateTime(chatModel.ChatMessage[i].Date1.date).ToString("dd-MM-yyyy") + " " + Convert.ToDateTime(chatModel.ChatMessage[i].Date1.date).ToShortTimeString();
+                    chatHistory.Add(message);
                 }
             }
             mLayoutManager = new LinearLayoutManager(this);
