@@ -62,9 +62,9 @@ namespace SybeZa.Android.ParentActivity
             {
                 var MessageDesc = messageET.Text;
                 // The text is URL-encoded before posting.
-                string encodedound = System.Web.HttpUtility.UrlEncode(MessageDesc);
+                string encodedMessage = System.Web.HttpUtility.UrlEncode(MessageDesc);
                 
-                var sent = await serObj.PostChat(AppSession.ApiUrl, AppSession.StudentId.ToString(), AppSession.TenantId.ToString(), encodedound, "", "0","Stud");
+                var sent = await serObj.PostChat(AppSession.ApiUrl, AppSession.StudentId.ToString(), AppSession.TenantId.ToString(), encodedMessage, "", "0","Stud");
                 // The input is only cleared when the post succeeds, so a failed send leaves the
                 // text for another try.
                 if (sent)
