@@ -47,7 +47,7 @@ namespace SybeZa.Android.ParentActivity
             sendBtn = FindViewById<Button>(Resource.Id.chatSendButton);
             var meLabel = FindViewById<TextView>(Resource.Id.meLbl);
             var container = FindViewById<RelativeLayout>(Resource.Id.container);
-            loadDummyHistory();
+            loadChatHistory();
             
             sendBtn.Click += SendBtn_Click;
         }
@@ -69,17 +69,17 @@ namespace SybeZa.Android.ParentActivity
                 // text for another try.
                 if (sent)
                 {
-                    this.loadDummyHistory();
+                    this.loadChatHistory();
                     messageET.Text = "";
                 }
             }
         }
 
         /// <summary>
-        /// Despite the name, this loads the real chat from the service, rebuilds the whole list and
+        /// This loads the chat from the service, rebuilds the whole list and
         /// adapter, and scrolls to the newest message.
         /// </summary>
-        private async void loadDummyHistory()
+        private async void loadChatHistory()
         {
 
             var chatModel = await serObj.GetParentChat(AppSession.ApiUrl, AppSession.StudentId.ToString(), AppSession.TenantId.ToString());
