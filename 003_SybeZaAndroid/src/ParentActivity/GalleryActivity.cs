@@ -69,10 +69,10 @@ namespace SybeZa.Android.ParentActivity
 
                     // Never empty, since each name came from this same list; the first photo of
                     // each event becomes its cover.
-                    var listiterate = eventphoto.EventPhoto.Where(c => c.EventName == eventnamelist[i]).Select(c => c).ToList();
+                    var photosOfEvent = eventphoto.EventPhoto.Where(c => c.EventName == eventnamelist[i]).Select(c => c).ToList();
                     // A new object holding only name, path and id, so the adapter never gets the
                     // service's own items.
-                    listTopass.Add(new EventPhoto() { EventName = listiterate[0].EventName, photopath = listiterate[0].photopath, PhotoId = listiterate[0].PhotoId });
+                    listTopass.Add(new EventPhoto() { EventName = photosOfEvent[0].EventName, photopath = photosOfEvent[0].photopath, PhotoId = photosOfEvent[0].PhotoId });
 
                 }
                 RecyclerView mRecyclerview = FindViewById<RecyclerView>(Resource.Id.recycler_gallery);

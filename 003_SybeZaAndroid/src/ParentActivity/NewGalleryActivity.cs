@@ -47,8 +47,8 @@ namespace SybeZa.Android.ParentActivity
 
                     // Never empty, since the name came from this list; its first photo is the
                     // cover.
-                    var listiterate = eventphoto.EventPhoto.Where(c => c.EventName == eventnamelist[i]).Select(c => c).ToList();
-                    listTopass.Add(new EventPhoto() { EventName = listiterate[0].EventName, photopath = listiterate[0].photopath, PhotoId = listiterate[0].PhotoId});
+                    var photosOfEvent = eventphoto.EventPhoto.Where(c => c.EventName == eventnamelist[i]).Select(c => c).ToList();
+                    listTopass.Add(new EventPhoto() { EventName = photosOfEvent[0].EventName, photopath = photosOfEvent[0].photopath, PhotoId = photosOfEvent[0].PhotoId});
 
                 }
                 RecyclerView mRecyclerview = FindViewById<RecyclerView>(Resource.Id.recyclergallery);
