@@ -44,12 +44,12 @@ namespace SybeZa.Android.TeacherActivity
         {
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.Teacher_NoticeList);
-            TextView txtparent = (TextView)FindViewById<TextView>(Resource.Id.txtParent);
+            TextView txtparent = FindViewById<TextView>(Resource.Id.txtParent);
             txtparent.Text = AppSession.NameDisplayLabel;
             profileImage = this.FindViewById<CircleImageView>(Resource.Id.profile_image);
             andrstore.SetProfilePic(this, profileImage);
             var temp = Intent.GetStringExtra(Constant.HeaderTitle);
-            TextView txtAttendance = (TextView)FindViewById<TextView>(Resource.Id.txtLocationAddress);
+            TextView txtAttendance = FindViewById<TextView>(Resource.Id.txtLocationAddress);
             txtAttendance.Text = temp;
             var btnback = FindViewById<ImageView>(Resource.Id.backbtn);
             btnback.Click += Back_event_Click;
