@@ -48,9 +48,9 @@ namespace SybeZa.Android.TeacherActivity
             txtparent.Text = AppSession.NameDisplayLabel;
             profileImage = this.FindViewById<CircleImageView>(Resource.Id.profile_image);
             andrstore.SetProfilePic(this, profileImage);
-            var temp = Intent.GetStringExtra(Constant.HeaderTitle);
-            TextView txtAttendance = FindViewById<TextView>(Resource.Id.txtLocationAddress);
-            txtAttendance.Text = temp;
+            var header = Intent.GetStringExtra(Constant.HeaderTitle);
+            TextView txtHeader = FindViewById<TextView>(Resource.Id.txtLocationAddress);
+            txtHeader.Text = header;
             var btnback = FindViewById<ImageView>(Resource.Id.backbtn);
             btnback.Click += Back_event_Click;
 
