@@ -21,8 +21,8 @@ namespace SybeZa.Android.TeacherActivity
     public class TakeAttendanceActivity : Activity
     {
         ServiceHelper serObj = new ServiceHelper();
-        List<string> ClassSectionId = new List<string>();
-        List<string> DisplayLabel = new List<string>();
+        List<string> ClassSectionIds = new List<string>();
+        List<string> DisplayLabels = new List<string>();
         string ClassSection_Id;
         ClasswiseStudentAdapter mAdapter;
 
@@ -36,16 +36,16 @@ namespace SybeZa.Android.TeacherActivity
             TeacherClassModel JsonInfoDataList = await serObj.GetTeacherClassList(AppSession.ApiUrl, AppSession.UserId.ToString());
             foreach (var dataitem in JsonInfoDataList.GET_TEACHER_CLASS)
             {
-                DisplayLabel.Add(dataitem.DisplayLabel);
-                ClassSectionId.Add(dataitem.ClassSectionId.ToString());
+                DisplayLabels.Add(dataitem.DisplayLabel);
+                ClassSectionIds.Add(dataitem.ClassSectionId.ToString());
             }
-            spinnerClass.Adapter = new ArrayAdapter<string>(this, Resource.Layout.spinner_item, DisplayLabel);
+            spinnerClass.Adapter = new ArrayAdapter<string>(this, Resource.Layout.spinner_item, DisplayLabels);
             spinnerClass.ItemSelected += SpinnerClass_ItemSelected;
         }
 
         private async void SpinnerClass_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
         {
-            ClassSection_Id = ClassSectionId[e.Position];
+            ClassSection_Id = ClassSectionIds[e.Position];
             try
             {
                 var students = await serObj.GetClassStudentList(AppSession.ApiUrl, ClassSection_Id);

@@ -24,8 +24,8 @@ namespace SybeZa.Android.TeacherActivity
         private Spinner spinnerClass;
 
         ServiceHelper serObj = new ServiceHelper();
-        System.Collections.Generic.List<string> ClassSectionId;
-        System.Collections.Generic.List<string> DisplayLabel;
+        System.Collections.Generic.List<string> ClassSectionIds;
+        System.Collections.Generic.List<string> DisplayLabels;
         private AndroidStorage andrstore = new AndroidStorage();
         /// <summary>
         /// Static so other screens can read the last class picked here; it holds the value until a
@@ -54,10 +54,10 @@ namespace SybeZa.Android.TeacherActivity
             var btnback = FindViewById<ImageView>(Resource.Id.backbtn);
             btnback.Click += Back_event_Click;
 
-            // DisplayLabel and ClassSectionId are filled in step, so a spinner position indexes
+            // DisplayLabels and ClassSectionIds are filled in step, so a spinner position indexes
             // both lists alike.
-            DisplayLabel = new System.Collections.Generic.List<string>();
-            ClassSectionId = new System.Collections.Generic.List<string>();
+            DisplayLabels = new System.Collections.Generic.List<string>();
+            ClassSectionIds = new System.Collections.Generic.List<string>();
             spinnerClass = FindViewById<Spinner>(Resource.Id.spinnerclass);
             try
             {
@@ -67,8 +67,8 @@ namespace SybeZa.Android.TeacherActivity
                 // notices are loaded; so does a failed call, after its toast.
                 foreach (var dataitem in JsonInfoDataList.GET_TEACHER_CLASS)
                 {
-                    DisplayLabel.Add(dataitem.DisplayLabel);
-                    ClassSectionId.Add(dataitem.ClassSectionId.ToString());
+                    DisplayLabels.Add(dataitem.DisplayLabel);
+                    ClassSectionIds.Add(dataitem.ClassSectionId.ToString());
                 }
             }
             catch (Exception ex)
@@ -76,7 +76,7 @@ namespace SybeZa.Android.TeacherActivity
                 ToastNotification.TostMessage(ex.Message);
             }
 
-            var adapterSpinner = new global::Android.Widget.ArrayAdapter<String>(this, Resource.Layout.spinner_item, DisplayLabel);
+            var adapterSpinner = new global::Android.Widget.ArrayAdapter<String>(this, Resource.Layout.spinner_item, DisplayLabels);
             spinnerClass.Adapter = adapterSpinner;
             spinnerClass.ItemSelected += SpinnerClass_ItemSelected;
         }
@@ -94,8 +94,8 @@ namespace SybeZa.Android.TeacherActivity
         /// </summary>
         private void SpinnerClass_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
         {
-            GetClassNoticeList(ClassSectionId[e.Position].ToString());
-            ClassSection_Id = ClassSectionId[e.Position].ToString();
+            GetClassNoticeList(ClassSectionIds[e.Position].ToString());
+            ClassSection_Id = ClassSectionIds[e.Position].ToString();
         }
         /// <summary>
         /// Builds a new layout manager and adapter on every selection; errors from the call or a

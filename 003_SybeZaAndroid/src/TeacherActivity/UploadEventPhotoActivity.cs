@@ -35,8 +35,8 @@ namespace SybeZa.Android.TeacherActivity
         private CircleImageView profileImage;
         private Spinner spinnerClass;
         private AndroidStorage andrstore = new AndroidStorage();
-        System.Collections.Generic.List<string> ClassSectionId;
-        System.Collections.Generic.List<string> DisplayLabel;
+        System.Collections.Generic.List<string> ClassSectionIds;
+        System.Collections.Generic.List<string> DisplayLabels;
         /// <summary>
         /// Static fields are read by UploadEventPhoto after the picker returns, so they must be set
         /// before an upload starts.
@@ -83,8 +83,8 @@ namespace SybeZa.Android.TeacherActivity
             EventId = AppSession.EventId;
             txtEventTitle.Text = EventName;
             gridViewSelectedImages = FindViewById<GridView>(Resource.Id.gridview);
-            DisplayLabel = new System.Collections.Generic.List<string>();
-            ClassSectionId = new System.Collections.Generic.List<string>();
+            DisplayLabels = new System.Collections.Generic.List<string>();
+            ClassSectionIds = new System.Collections.Generic.List<string>();
             spinnerClass = FindViewById<Spinner>(Resource.Id.spinnerclass);
             // Spinner wiring is attached only after the class list arrives, so ClassSection_Id is
             // set before any photo load or upload can use it.
@@ -94,8 +94,8 @@ namespace SybeZa.Android.TeacherActivity
 
                 foreach (var dataitem in JsonInfoDataList.GET_TEACHER_CLASS)
                 {
-                    DisplayLabel.Add(dataitem.DisplayLabel);
-                    ClassSectionId.Add(dataitem.ClassSectionId.ToString());
+                    DisplayLabels.Add(dataitem.DisplayLabel);
+                    ClassSectionIds.Add(dataitem.ClassSectionId.ToString());
                 }
             }
             catch (Exception ex)
@@ -103,7 +103,7 @@ namespace SybeZa.Android.TeacherActivity
                 ToastNotification.TostMessage(ex.Message);
             }
 
-            var adapterSpinner = new Android.Widget.ArrayAdapter<String>(this, Resource.Layout.spinner_item, DisplayLabel);
+            var adapterSpinner = new Android.Widget.ArrayAdapter<String>(this, Resource.Layout.spinner_item, DisplayLabels);
             spinnerClass.Adapter = adapterSpinner;
             spinnerClass.ItemSelected += SpinnerClass_ItemSelected;
         }
@@ -371,7 +371,7 @@ namespace SybeZa.Android.TeacherActivity
         /// </summary>
         private void SpinnerClass_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
         {
-            ClassSection_Id = ClassSectionId[e.Position].ToString();
+            ClassSection_Id = ClassSectionIds[e.Position].ToString();
             GetEventPhoto();
         }
         /// <summary>
