@@ -33,8 +33,8 @@ namespace SybeZa.Android.TeacherActivity
             FindViewById<ImageView>(Resource.Id.backbtn).Click += (s, e) => StartActivity(new Intent(this, typeof(TeacherHomeActivity)));
             FindViewById<Button>(Resource.Id.btn_submit).Click += Submit_Click;
             var spinnerClass = FindViewById<Spinner>(Resource.Id.spinnerclass);
-            TeacherClassModel JsonInfoDataList = await serObj.GetTeacherClassList(AppSession.ApiUrl, AppSession.UserId.ToString());
-            foreach (var dataitem in JsonInfoDataList.GET_TEACHER_CLASS)
+            TeacherClassModel classList = await serObj.GetTeacherClassList(AppSession.ApiUrl, AppSession.UserId.ToString());
+            foreach (var dataitem in classList.GET_TEACHER_CLASS)
             {
                 DisplayLabels.Add(dataitem.DisplayLabel);
                 ClassSectionIds.Add(dataitem.ClassSectionId.ToString());

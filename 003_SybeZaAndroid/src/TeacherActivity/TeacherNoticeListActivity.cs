@@ -61,11 +61,11 @@ namespace SybeZa.Android.TeacherActivity
             spinnerClass = FindViewById<Spinner>(Resource.Id.spinnerclass);
             try
             {
-                TeacherClassModel JsonInfoDataList = await serObj.GetTeacherClassList(AppSession.ApiUrl, AppSession.UserId.ToString());
+                TeacherClassModel classList = await serObj.GetTeacherClassList(AppSession.ApiUrl, AppSession.UserId.ToString());
 
                 // An empty class list leaves the spinner empty, no selection event fires and no
                 // notices are loaded; so does a failed call, after its toast.
-                foreach (var dataitem in JsonInfoDataList.GET_TEACHER_CLASS)
+                foreach (var dataitem in classList.GET_TEACHER_CLASS)
                 {
                     DisplayLabels.Add(dataitem.DisplayLabel);
                     ClassSectionIds.Add(dataitem.ClassSectionId.ToString());

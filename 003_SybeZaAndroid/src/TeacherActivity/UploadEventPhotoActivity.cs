@@ -90,9 +90,9 @@ namespace SybeZa.Android.TeacherActivity
             // set before any photo load or upload can use it.
             try
             {
-                TeacherClassModel JsonInfoDataList = await serObj.GetTeacherClassList(AppSession.ApiUrl, AppSession.UserId.ToString());
+                TeacherClassModel classList = await serObj.GetTeacherClassList(AppSession.ApiUrl, AppSession.UserId.ToString());
 
-                foreach (var dataitem in JsonInfoDataList.GET_TEACHER_CLASS)
+                foreach (var dataitem in classList.GET_TEACHER_CLASS)
                 {
                     DisplayLabels.Add(dataitem.DisplayLabel);
                     ClassSectionIds.Add(dataitem.ClassSectionId.ToString());
