@@ -66,7 +66,7 @@ namespace SybeZa.Android.TeacherActivity
         {
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.Teacher_UploadEventPhoto);
-            TextView textView = (TextView)FindViewById<TextView>(Resource.Id.txtParent);
+            TextView textView = FindViewById<TextView>(Resource.Id.txtParent);
             textView.Text = AppSession.NameDisplayLabel;
             profileImage = this.FindViewById<CircleImageView>(Resource.Id.profile_image);
             andrstore.SetProfilePic(this, profileImage);
