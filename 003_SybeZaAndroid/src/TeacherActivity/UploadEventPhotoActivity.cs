@@ -44,7 +44,7 @@ namespace SybeZa.Android.TeacherActivity
         public static string ClassSection_Id;
         public static string EventName;
         public static string EventId;
-        FileDetails1 obfs = new FileDetails1();
+        FileDetails1 fileDetails = new FileDetails1();
         TextView txtEventTitle;
         FloatingActionButton fabCreateEvent;
         ServiceHelper serObj = new ServiceHelper();
@@ -200,7 +200,7 @@ namespace SybeZa.Android.TeacherActivity
                                     }
                                        ClipData.Item item = mClipData.GetItemAt(i);
                                        Android.Net.Uri uri = item.Uri;
-                                       string path = obfs.getRealPath(this, uri);
+                                       string path = fileDetails.getRealPath(this, uri);
                                         App._fileName = DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
                                         Java.IO.File _file = new Java.IO.File(path);
                                         App._file = _file;
@@ -215,7 +215,7 @@ namespace SybeZa.Android.TeacherActivity
                                 // A single pick comes back in Data with no ClipData.
                                 Android.Net.Uri uri = data.Data;
                                 
-                                string path = obfs.getRealPath(this, uri);
+                                string path = fileDetails.getRealPath(this, uri);
                                 App._fileName = DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString()+ DateTime.Now.Hour.ToString()+ DateTime.Now.Minute.ToString()+ DateTime.Now.Second.ToString() ;
                                 Java.IO.File _file = new Java.IO.File(path);
                                 App._file = _file;
