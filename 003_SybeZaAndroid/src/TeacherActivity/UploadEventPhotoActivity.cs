@@ -202,8 +202,7 @@ namespace SybeZa.Android.TeacherActivity
                                        Android.Net.Uri uri = item.Uri;
                                        string path = fileDetails.getRealPath(this, uri);
                                         App._fileName = DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
-                                        Java.IO.File _file = new Java.IO.File(path);
-                                        App._file = _file;
+                                        App._file = new Java.IO.File(path);
                                         // Each upload is started without waiting and reads the
                                         // shared App fields, so a later pick may overwrite them
                                         // before an earlier upload reads them.
@@ -217,8 +216,7 @@ namespace SybeZa.Android.TeacherActivity
                                 
                                 string path = fileDetails.getRealPath(this, uri);
                                 App._fileName = DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString()+ DateTime.Now.Hour.ToString()+ DateTime.Now.Minute.ToString()+ DateTime.Now.Second.ToString() ;
-                                Java.IO.File _file = new Java.IO.File(path);
-                                App._file = _file;
+                                App._file = new Java.IO.File(path);
                                 UploadEventPhoto();
                             }      
                             if (isTop == true)
@@ -317,7 +315,6 @@ namespace SybeZa.Android.TeacherActivity
                     else
                     {
                         cursor.MoveToFirst();
-                        string[] abc = cursor.GetColumnNames();
                         int idx = cursor.GetColumnIndex("_data");
                         filePath = cursor.GetString(idx);
                         cursor.Close();
@@ -437,7 +434,7 @@ namespace SybeZa.Android.TeacherActivity
         {
             try
             {
-                var dataList = await serObj.DeleteEventPhoto(AppSession.ApiUrl, photoid.ToString());
+                await serObj.DeleteEventPhoto(AppSession.ApiUrl, photoid.ToString());
                 GetEventPhoto();
             }
             catch (Exception ex)
