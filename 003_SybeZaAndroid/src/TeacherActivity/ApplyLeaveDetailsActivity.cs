@@ -106,8 +106,7 @@ namespace SybeZa.Android.TeacherActivity
 
                 // The leave application is chosen by the id stored in AndroidStorage.LeaveAppId.
                 // Only the first entry of the returned list is shown.
-                Task<EMPLeaveModel> first = serObj.GetEMPLeaveDetails(AppSession.ApiUrl, AndroidStorage.LeaveAppId);
-                var d = await first;
+                var d = await serObj.GetEMPLeaveDetails(AppSession.ApiUrl, AndroidStorage.LeaveAppId);
 
                 txt_datepicker.Text = d.EMPLeave[0].ApplicationDate.date.ToString("dd/MM/yyyy");
                 txt_LeaveType.Text = d.EMPLeave[0].LeaveType;
