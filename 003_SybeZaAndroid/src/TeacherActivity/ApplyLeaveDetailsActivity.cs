@@ -106,28 +106,28 @@ namespace SybeZa.Android.TeacherActivity
 
                 // The leave application is chosen by the id stored in AndroidStorage.LeaveAppId.
                 // Only the first entry of the returned list is shown.
-                var d = await serObj.GetEMPLeaveDetails(AppSession.ApiUrl, AndroidStorage.LeaveAppId);
+                var details = await serObj.GetEMPLeaveDetails(AppSession.ApiUrl, AndroidStorage.LeaveAppId);
 
-                txt_datepicker.Text = d.EMPLeave[0].ApplicationDate.date.ToString("dd/MM/yyyy");
-                txt_LeaveType.Text = d.EMPLeave[0].LeaveType;
-                txt_FromDate.Text = d.EMPLeave[0].LeaveFrom.date.ToString("dd/MM/yyyy");
-                txt_ToDate.Text = d.EMPLeave[0].LeaveTo.date.ToString("dd/MM/yyyy");
-                txt_totalDays.Text = d.EMPLeave[0].TotalDays.ToString();
-                txt_PaidUnpaid.Text = d.EMPLeave[0].PaidUnpaidStatus;
-                txt_remark.Text = d.EMPLeave[0].Description;
-                txt_PrincStatus.Text = d.EMPLeave[0].PrincipalStatus;
-                txt_PrincComment.Text = d.EMPLeave[0].PrincipalComment;
-                txt_AdminStatus.Text = d.EMPLeave[0].CEOStatus;
-                txt_CEOComment.Text = d.EMPLeave[0].CEOComment;
+                txt_datepicker.Text = details.EMPLeave[0].ApplicationDate.date.ToString("dd/MM/yyyy");
+                txt_LeaveType.Text = details.EMPLeave[0].LeaveType;
+                txt_FromDate.Text = details.EMPLeave[0].LeaveFrom.date.ToString("dd/MM/yyyy");
+                txt_ToDate.Text = details.EMPLeave[0].LeaveTo.date.ToString("dd/MM/yyyy");
+                txt_totalDays.Text = details.EMPLeave[0].TotalDays.ToString();
+                txt_PaidUnpaid.Text = details.EMPLeave[0].PaidUnpaidStatus;
+                txt_remark.Text = details.EMPLeave[0].Description;
+                txt_PrincStatus.Text = details.EMPLeave[0].PrincipalStatus;
+                txt_PrincComment.Text = details.EMPLeave[0].PrincipalComment;
+                txt_AdminStatus.Text = details.EMPLeave[0].CEOStatus;
+                txt_CEOComment.Text = details.EMPLeave[0].CEOComment;
 
-                FileType = d.EMPLeave[0].FileType;
-                FilePath = d.EMPLeave[0].AttachmentPath;
+                FileType = details.EMPLeave[0].FileType;
+                FilePath = details.EMPLeave[0].AttachmentPath;
 
                 // A file type of "NO" marks an application without an attachment. In that case the
                 // picker view is never added and the preview stays off screen.
-                if (d.EMPLeave[0].FileType != "NO")
+                if (details.EMPLeave[0].FileType != "NO")
                 {
-                    if (d.EMPLeave[0].FileType == ".PDF" || d.EMPLeave[0].FileType == ".pdf")
+                    if (details.EMPLeave[0].FileType == ".PDF" || details.EMPLeave[0].FileType == ".pdf")
                     {
                         imgPreview.SetImageResource(Resource.Drawable.the_pdf_icon);
                         // The inflated picker view may be attached to only one parent, so it is
@@ -139,7 +139,7 @@ namespace SybeZa.Android.TeacherActivity
                     }
                     else
                     {
-                        Picasso.With(this).Load(AppSession.ApiUrl + d.EMPLeave[0].AttachmentPath).Fit().Placeholder(Resource.Drawable.outlineimageicon).Into(imgPreview);
+                        Picasso.With(this).Load(AppSession.ApiUrl + details.EMPLeave[0].AttachmentPath).Fit().Placeholder(Resource.Drawable.outlineimageicon).Into(imgPreview);
                         if (view.Parent == null)
                         {
                             linLayoutImage.AddView(view);
