@@ -252,24 +252,24 @@ namespace SybeZa.Android.TeacherActivity
                 }
                 var bytes = e.Result;
                 string[] strlist = url.Split('/');
-                string filnam = strlist[strlist.Length - 1];
+                string fileName = strlist[strlist.Length - 1];
 
                 // The file is written under the public Downloads directory using the last URL
                 // segment as its name, so a second download of the same attachment overwrites the
                 // earlier copy. For "uploads/leave/a.pdf" the name is "a.pdf".
-                string path = System.IO.Path.Combine(global::Android.OS.Environment.GetExternalStoragePublicDirectory(global::Android.OS.Environment.DirectoryDownloads).Path, filnam);
+                string path = System.IO.Path.Combine(global::Android.OS.Environment.GetExternalStoragePublicDirectory(global::Android.OS.Environment.DirectoryDownloads).Path, fileName);
                 System.IO.File.WriteAllBytes(path, bytes);
                 Intent intent = new Intent(Intent.ActionView);
                 Java.IO.File file = new Java.IO.File(path);
                 // The viewer app gets a content URI from the FileProvider registered under the
                 // package name plus ".provider", not a raw file path, so that authority must match
                 // the provider declared for this app.
-                var fu = FileProvider.GetUriForFile(this, this.PackageName + ".provider", file);
-                intent.SetDataAndType(fu, "application/pdf");
+                var fileUri = FileProvider.GetUriForFile(this, this.PackageName + ".provider", file);
+                intent.SetDataAndType(fileUri, "application/pdf");
                 intent.SetFlags(ActivityFlags.NoHistory);
                 intent.AddFlags(ActivityFlags.GrantReadUriPermission);
-                Intent intentendproject = Intent.CreateChooser(intent, "Open File");
-                StartActivity(intentendproject);
+                Intent chooser = Intent.CreateChooser(intent, "Open File");
+                StartActivity(chooser);
             };
             var uri = new System.Uri(url);
             webClient.DownloadDataAsync(uri);
