@@ -86,9 +86,9 @@ namespace SybeZa.Android.AdpterComponant
             {
                 RecyclerView recyclerView = (RecyclerView)((ImageView)sender).Parent.Parent.Parent;
                 CardView cardView = (CardView)((ImageView)sender).Parent.Parent;
-                var itempostion = recyclerView.GetChildLayoutPosition(cardView);
-                string url = list[itempostion].Homework_photos;
-                var progressBar = recyclerView.FindViewHolderForAdapterPosition(itempostion).ItemView.FindViewById<ProgressBar>(Resource.Id.progressBar1);
+                var itemPosition = recyclerView.GetChildLayoutPosition(cardView);
+                string url = list[itemPosition].Homework_photos;
+                var progressBar = recyclerView.FindViewHolderForAdapterPosition(itemPosition).ItemView.FindViewById<ProgressBar>(Resource.Id.progressBar1);
                 if (ContextCompat.CheckSelfPermission(context, global::Android.Manifest.Permission.WriteExternalStorage) == global::Android.Content.PM.Permission.Granted)
                 {
                     string[] s = url.Split("/");

@@ -14,7 +14,7 @@ namespace SybeZa.Android.AdpterComponant
     {
         Activity context;
         List<EventPhoto> list;
-        static int itempostion;
+        static int itemPosition;
         public NewGallryAdapter(Activity _context, List<EventPhoto> _list)
         {
             context = _context;
@@ -34,7 +34,7 @@ namespace SybeZa.Android.AdpterComponant
             Picasso.With(context).Load(Model.AppComman.AppSession.ApiUrl + "UploadGallery/" + item.photopath).Fit().Tag(context).Placeholder(Resource.Drawable.no_image_placeholder).Error(Resource.Drawable.no_image_icon).Into(vh.Image);
             if (!vh.Image.HasOnClickListeners)
             {
-                itempostion = position;
+                itemPosition = position;
                 vh.Image.Click += Imageview_event_Click;
             }
         }
