@@ -174,57 +174,57 @@ namespace SybeZa.Android.ParentActivity
         /// </summary>
         public void OnMonthScroll(Java.Util.Date p0)
         {
-            var oldValue = new Java.Text.SimpleDateFormat("MMM").Format(p0.Time);
+            var monthName = new Java.Text.SimpleDateFormat("MMM").Format(p0.Time);
             var year = new Java.Text.SimpleDateFormat("yyyy").Format(p0.Time);
-            this.FindViewById<TextView>(Resource.Id.textMonthandYear).Text = oldValue + " - " + year;
+            this.FindViewById<TextView>(Resource.Id.textMonthandYear).Text = monthName + " - " + year;
             // The month is matched by its US English name, whatever the device's locale.
-            oldValue = new Java.Text.SimpleDateFormat("MMM", Java.Util.Locale.Us).Format(p0.Time);
+            monthName = new Java.Text.SimpleDateFormat("MMM", Java.Util.Locale.Us).Format(p0.Time);
             var monthId = "";
-            if (oldValue == "Jan")
+            if (monthName == "Jan")
             {
                 monthId = "1";
             }
-            if (oldValue == "Feb")
+            if (monthName == "Feb")
             {
                 monthId = "2";
             }
-            if (oldValue == "Mar")
+            if (monthName == "Mar")
             {
                 monthId = "3";
             }
-            if (oldValue == "Apr")
+            if (monthName == "Apr")
             {
                 monthId = "4";
             }
-            if (oldValue == "May")
+            if (monthName == "May")
             {
                 monthId = "5";
             }
-            if (oldValue == "Jun")
+            if (monthName == "Jun")
             {
                 monthId = "6";
             }
-            if (oldValue == "Jul")
+            if (monthName == "Jul")
             {
                 monthId = "7";
             }
-            if (oldValue == "Aug")
+            if (monthName == "Aug")
             {
                 monthId = "8";
             }
-            if (oldValue == "Sep")
+            if (monthName == "Sep")
             {
                 monthId = "9";
             }
-            if (oldValue == "Oct")
+            if (monthName == "Oct")
             {
                 monthId = "10";
             }
-            if (oldValue == "Nov")
+            if (monthName == "Nov")
             {
                 monthId = "11";
             }
-            if (oldValue == "Dec")
+            if (monthName == "Dec")
             {
                 monthId = "12";
             }
@@ -254,9 +254,9 @@ namespace SybeZa.Android.ParentActivity
                     absentcount = 0;
                     totalNa = 0;
                     addChartDataSet();
-                    var oldValue = new Java.Text.SimpleDateFormat("MMM").Format(currDate.Time);
+                    var monthName = new Java.Text.SimpleDateFormat("MMM").Format(currDate.Time);
                     var year = new Java.Text.SimpleDateFormat("yyyy").Format(currDate.Time);
-                    this.FindViewById<TextView>(Resource.Id.textMonthandYear).Text = oldValue + " - " + year;
+                    this.FindViewById<TextView>(Resource.Id.textMonthandYear).Text = monthName + " - " + year;
                 }
 
             }
@@ -324,9 +324,9 @@ namespace SybeZa.Android.ParentActivity
 
 
             }
-            var oldValue = new Java.Text.SimpleDateFormat("MMM").Format(currDate.Time);
+            var monthName = new Java.Text.SimpleDateFormat("MMM").Format(currDate.Time);
             var years = new Java.Text.SimpleDateFormat("yyyy").Format(currDate.Time);
-            this.FindViewById<TextView>(Resource.Id.textMonthandYear).Text = oldValue + " - " + years;
+            this.FindViewById<TextView>(Resource.Id.textMonthandYear).Text = monthName + " - " + years;
             // Moves the calendar to the month that was loaded; the listener is also set in OnCreate,
             // so month scrolling works after a first load without data.
             compactCalender.SetCurrentDate(currDate);
