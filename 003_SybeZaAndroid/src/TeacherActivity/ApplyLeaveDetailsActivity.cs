@@ -13,7 +13,6 @@ using Android.Provider;
 using Java.IO;
 using SybeZa.Android.Model;
 using SybeZa.Android.Model.AppComman;
-using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Android;
 using Android.Graphics;
